@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Security.Principal;
+using System.Windows.Forms;
+
+namespace Syvalor
+{
+	//----> OBSŁUGA <----//
+	internal static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			bool bMutexJednaInstancja;
+			// The mutex is named after ProductName and owned on creation. The flag is true only in
+			// the first process that creates it.
+			Mutex mMutex = new Mutex(true, Application.ProductName, out bMutexJednaInstancja);
+
+			if (bMutexJednaInstancja)
+			{
+				// The path is relative, so the file is looked up in the current working directory;
+				// for Syvalor.exe that is Syvalor.db3.
+				if (File.Exists(Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".db3") == true)
+				{
+					string sUzytkownik = WindowsIdentity.GetCurrent().User.AccountDomainSid.ToString();
+					string sZapisanyUzytkownik = eltetorRejestr.eltetorCzytajString("Uzytkownik", String.Empty, false);
+					string sAktywacja = eltetorRejestr.eltetorCzytajString("Aktywacja", String.Empty, false);
+
+					PowitalnaForma FormaPowitalna;
+					// The splash screen runs its own message loop and returns after it closes,
+					// once modules are loaded.
+					Application.Run(FormaPowitalna = new PowitalnaForma(true));
+
+					GlownaForma frmGlownaForma = new GlownaForma(FormaPowitalna.lListaModulow);
+					frmGlownaForma.Show();
+					Application.Run(frmGlownaForma);
+				}
+				else { MessageBox.Show("Brak pliku bazy danych. Uruchomienie programu nie jest możliwe", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+			}
+			else { MessageBox.Show("Program jest już uruchomiony w pamięci komputera, uruchomienie kolejnej instancji nie jest możliwe", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information); }
+
+			// Keeps the mutex reachable until Main ends; if collected earlier, a second instance
+			// could start.
+			GC.KeepAlive(mMutex);
+		}
+	}
+}
