@@ -72,7 +72,7 @@ namespace Syvalor
 
 
 				//dla IE trzeba najpierw wywołać obiekt przeglądarki przed wykonaniem SPLITCONTAINER!!!
-				PrzegladarkaWebBrowser.Document.OpenNew(true);
+				if (PrzegladarkaWebBrowser.Document != null) PrzegladarkaWebBrowser.Document.OpenNew(true);
 
 
 				//stan których button-a świadczy czy lista jest otwarta

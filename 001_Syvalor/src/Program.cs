@@ -26,7 +26,9 @@ namespace Syvalor
 				// for Syvalor.exe that is Syvalor.db3.
 				if (File.Exists(Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".db3") == true)
 				{
-					string sUzytkownik = WindowsIdentity.GetCurrent().User.AccountDomainSid.ToString();
+					// Mono does not implement WindowsIdentity.User; the value then stays empty.
+					string sUzytkownik = String.Empty;
+					try { sUzytkownik = WindowsIdentity.GetCurrent().User.AccountDomainSid.ToString(); } catch (NotImplementedException) { }
 					string sZapisanyUzytkownik = eltetorRejestr.eltetorCzytajString("Uzytkownik", String.Empty, false);
 					string sAktywacja = eltetorRejestr.eltetorCzytajString("Aktywacja", String.Empty, false);
 

@@ -94,7 +94,7 @@ break;
 }
 
 // utworzenie nowego dokumentu w przeglądarce
-PrzegladarkaWebBrowser.Document.OpenNew(true);
+if (PrzegladarkaWebBrowser.Document != null) PrzegladarkaWebBrowser.Document.OpenNew(true);
 
 _AktualizujStrukture(byLiczbaAtomowa);
 _SprawdzKierunki();
