@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
+using Syvalor;
 
 namespace Testy
 {
@@ -14,7 +16,7 @@ namespace Testy
 	{
 		/// <summary>
 		/// Wykonuje akcję; każde okno modalne otwarte w jej trakcie dostaje odpowiedź (i się zamyka).
-		/// Zwraca "tytuł: treść" komunikatów oraz tytuły pozostałych okien, w kolejności pojawiania się.
+		/// Zwraca "tytuł: treść" komunikatów i okien wyjątku (WyjatekForma zamyka się bez kończenia procesu) oraz tytuły pozostałych okien, w kolejności pojawiania się.
 		/// </summary>
 		public static List<string> Komunikaty(Action akcja, DialogResult odpowiedz = DialogResult.OK)
 		{
@@ -26,7 +28,16 @@ namespace Testy
 				{
 					if (!okno.Modal || okno.DialogResult != DialogResult.None) continue;
 					FieldInfo tresc = okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					lKomunikaty.Add(tresc != null ? okno.Text + ": " + tresc.GetValue(okno) : okno.Text);
+					if (okno is WyjatekForma)
+					{
+						// Jego FormClosing kończy proces: odpięte, a treść wyjątku trafia do wyniku.
+						EventHandlerList lZdarzenia = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+						object oKlucz = typeof(Form).GetField("FormClosingEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+						lZdarzenia.RemoveHandler(oKlucz, lZdarzenia[oKlucz]);
+						tresc = typeof(WyjatekForma).GetField("RichTextBox", BindingFlags.NonPublic | BindingFlags.Instance);
+						lKomunikaty.Add(okno.Text + ": " + ((Control)tresc.GetValue(okno)).Text);
+					}
+					else lKomunikaty.Add(tresc != null ? okno.Text + ": " + tresc.GetValue(okno) : okno.Text);
 					okno.DialogResult = odpowiedz;
 				}
 			};

@@ -14,5 +14,12 @@ namespace Testy
 			List<string> lParametry = new List<string> { "nazwa", "pomoc_dane", "kontekst", "pj_glowne" };
 			Assert.Equal("Przelicznik jednostek", eltetorSQL.PobierzRekord("SELECT ? FROM ? WHERE ? = '?'", lParametry));
 		}
+
+		[Fact]
+		public void WyjatekPokazanyBezKonczeniaProcesu()
+		{
+			List<string> l = Pomocnik.Komunikaty(() => eltetorMetody.PokazWyjatek(new System.Exception("próba")));
+			Assert.Equal(new[] { "Wystąpił wyjątek krytyczny - aplikacja zostanie zamknięta: próba" }, l);
+		}
 	}
 }
