@@ -49,13 +49,13 @@ namespace Syvalor
 		//----> MODUŁY <----//
 		private void _UruchomZaznaczony(object sender, EventArgs e)
 		{
-			if (ModulyListView.SelectedItems.Count > 0) UruchomModul((strModuly)ModulyListView.SelectedItems[0].Tag);
+			if (ModulyListView.SelectedItems.Count > 0) _UruchomModul((strModuly)ModulyListView.SelectedItems[0].Tag);
 		}
 
 		/// <summary>
 		/// Okno już uruchomionego modułu jest przywracane na wierzch; inaczej okno modułu (typ z eltetorInterface) jest tworzone.
 		/// </summary>
-		public void UruchomModul(strModuly strModul)
+		private void _UruchomModul(strModuly strModul)
 		{
 			try
 			{
