@@ -19,6 +19,31 @@ INSERT INTO pomoc_dane VALUES (6, 2, 'Fiszka pierwiastka', '<p>Fiszka pokazuje s
 -- PRZELICZNIK JEDNOSTEK --
 CREATE TABLE przelicznik_jednostki (id INTEGER PRIMARY KEY, nazwa TEXT NOT NULL, publikuj INTEGER NOT NULL DEFAULT 1);
 CREATE TABLE przelicznik_skala (jednostka INTEGER NOT NULL, kolejnosc INTEGER NOT NULL DEFAULT 0, nazwa TEXT NOT NULL, oznaczenie TEXT, skala TEXT NOT NULL, publikuj INTEGER NOT NULL DEFAULT 1);
+INSERT INTO przelicznik_jednostki VALUES (1, 'Długość', 1);
+INSERT INTO przelicznik_jednostki VALUES (2, 'Masa', 1);
+INSERT INTO przelicznik_jednostki VALUES (3, 'Ciśnienie', 1);
+INSERT INTO przelicznik_jednostki VALUES (4, 'Objętość', 0);
+INSERT INTO przelicznik_skala VALUES (1, 1, 'mikrometr', 'µm', '1E-6', 1);
+INSERT INTO przelicznik_skala VALUES (1, 2, 'milimetr', 'mm', '0,001', 1);
+INSERT INTO przelicznik_skala VALUES (1, 3, 'metr', 'm', '1', 1);
+INSERT INTO przelicznik_skala VALUES (1, 4, 'kilometr', 'km', '1000', 1);
+INSERT INTO przelicznik_skala VALUES (1, 5, 'cal', 'in', '0,0254', 1);
+INSERT INTO przelicznik_skala VALUES (1, 6, 'mila morska', '-', '1852', 1);
+INSERT INTO przelicznik_skala VALUES (1, 7, 'sążeń', '', '1,8288', 0);
+INSERT INTO przelicznik_skala VALUES (2, 1, 'miligram', 'mg', '1E-6', 1);
+INSERT INTO przelicznik_skala VALUES (2, 2, 'gram', 'g', '0,001', 1);
+INSERT INTO przelicznik_skala VALUES (2, 3, 'kilogram', 'kg', '1', 1);
+INSERT INTO przelicznik_skala VALUES (2, 4, 'tona', 't', '1000', 1);
+INSERT INTO przelicznik_skala VALUES (2, 5, 'funt', 'lb', '0,45359237', 1);
+INSERT INTO przelicznik_skala VALUES (3, 1, 'paskal', 'Pa', '1', 1);
+INSERT INTO przelicznik_skala VALUES (3, 2, 'hektopaskal', 'hPa', '100', 1);
+INSERT INTO przelicznik_skala VALUES (3, 3, 'bar', 'bar', '1E5', 1);
+INSERT INTO przelicznik_skala VALUES (3, 4, 'atmosfera fizyczna', 'atm', '101325', 1);
+INSERT INTO przelicznik_skala VALUES (3, 5, 'milimetr słupa rtęci', 'mmHg', '133,322', 1);
+INSERT INTO przelicznik_skala VALUES (4, 1, 'mililitr', 'ml', '1E-6', 1);
+INSERT INTO przelicznik_skala VALUES (4, 2, 'litr', 'l', '0,001', 1);
+INSERT INTO przelicznik_skala VALUES (4, 3, 'metr sześcienny', 'm³', '1', 1);
+INSERT INTO przelicznik_skala VALUES (4, 4, 'hektolitr', 'hl', '0,1', 1);
 
 -- UKŁAD OKRESOWY PIERWIASTKÓW --
 CREATE TABLE uop_ustawienia (nazwa TEXT PRIMARY KEY, wartosc TEXT);

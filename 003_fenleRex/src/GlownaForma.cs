@@ -487,7 +487,9 @@ namespace fenleRex
             try
             {
                 // Once the box holds 20 characters, every key except Backspace is flagged. The
-                // flag is consumed by the KeyPress handler, which runs next.
+                // flag is consumed by the KeyPress handler, which runs next; keys without a
+                // KeyPress (arrows, End, Delete) must not leave it set for the following key.
+                _bCyfra = true;
                 if (LiczbaTextBox.Text.Length >= 20 && e.KeyCode != Keys.Back)
                     _bCyfra = false;
                 else
