@@ -827,6 +827,7 @@ namespace fenleRex
 				_glArea.PreviewKeyDown += new PreviewKeyDownEventHandler(Form_PreviewKeyDown);
 				
 				_glArea.Resize += new EventHandler(_glArea_Resize);
+				_glArea.Paint += new PaintEventHandler(GlownaForma_Paint);
 				_glArea.MouseMove += new MouseEventHandler(_glArea_MouseMove);
 				_glArea.MouseDown += new MouseEventHandler(_glArea_MouseDown);
 				_glArea.MouseUp += new MouseEventHandler(_glArea_MouseUp);
@@ -1180,6 +1181,7 @@ namespace fenleRex
 				LewyPanel.Visible = true;
 				InformacjeButton.Checked = true;
 			}
+			_OdswiezWidok();
 		}
 		
 		void DetaleBox_ValueChanged(object sender, EventArgs e)
