@@ -447,7 +447,7 @@ namespace Syvalor
 					lArguments.Add("id");
 					lArguments.Add("pomoc_dane");
 					lArguments.Add("kontekst");
-					lArguments.Add(e.Url.AbsolutePath.Substring(12));
+					lArguments.Add(rSyvalor.Split(e.Url.AbsolutePath)[1]);
 
 					//niech robi to co mu wolno, w przypadku wytranienia zwraca string.empty
 					//nie musimy wtedy wyrzucać dodatkowego wyjątku
