@@ -8,7 +8,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Mono.Data.Sqlite;
 using Syvalor;
 using Xunit;
@@ -147,7 +146,7 @@ namespace Testy
 			p.Text = "Pomoc [inny artykuł]";
 			Assert.Equal(sPrzed.Replace("|11|", "|17|"), eltetorMetody.DostosujDokument(p, false));
 			Assert.Equal("Tahoma|11|FFFFFF|000000|008080|D2691E", eltetorMetody.DostosujDokument(inne, false));
-			eltetorRejestr.eltetorZapiszSzablon(p, eltetorRejestr.eltetorWczytajSchemat("nieznany"));
+			eltetorRejestr.eltetorZapiszSzablon(p, eltetorRejestr.eltetorWczytajSchemat("nieznany")); // domyślny szablon na kolejne uruchomienie
 			p.Close();
 		}
 
