@@ -62,7 +62,7 @@ namespace Testy
 				using (Syvalor.GlownaForma g = new Syvalor.GlownaForma(new List<strModuly>()))
 				{
 					g.Show();
-					g.UruchomModul(new strModuly("Układ okresowy pierwiastków", "", "Chemia", "1.0", "fenleRex", "", sPlik));
+					Pomocnik.Wywolaj(g, "_UruchomModul", new strModuly("Układ okresowy pierwiastków", "", "Chemia", "1.0", "fenleRex", "", sPlik));
 					Form f = Application.OpenForms.Cast<Form>().Single(o => o.Text == "Układ okresowy pierwiastków");
 					f.Refresh();
 					List<Control> lKafelki = f.Controls.Cast<Control>().Where(c => c is Button).ToList();

@@ -570,9 +570,9 @@ if (ZapiszSaveDialog.ShowDialog() == DialogResult.OK)
 {
 try
 {
-// UTF-8 keeps the Polish letters (under Mono without the pl_PL locale Encoding.Default is ASCII), and false overwrites an existing file. WriteLine
+// Encoding.Default is the system ANSI code page, and false overwrites an existing file. WriteLine
 // adds a trailing line break.
-using (System.IO.StreamWriter SW = new System.IO.StreamWriter(ZapiszSaveDialog.FileName, false, System.Text.Encoding.UTF8))
+using (System.IO.StreamWriter SW = new System.IO.StreamWriter(ZapiszSaveDialog.FileName, false, System.Text.Encoding.Default))
 {
 SW.WriteLine(sZawartosc);
 SW.Close();
