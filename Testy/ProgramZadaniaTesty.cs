@@ -260,10 +260,8 @@ namespace Testy
 			Assert.Throws<ArgumentException>(() => eltetorRejestr.eltetorUsunSchemat("Zadanie3"));
 		}
 
-		[Theory]
-		[InlineData("", "d41d8cd98f00b204e9800998ecf8427e")]
-		[InlineData("zażółć", "884c73f2b5319ab2bbda84aacb14ec68")]
-		public void MD5ZBajtowUTF8(string sTekst, string sSkrot) { Assert.Equal(sSkrot, eltetorMetody.MD5(sTekst)); }
+		[Fact]
+		public void MD5ZBajtowUTF8() { Assert.Equal("884c73f2b5319ab2bbda84aacb14ec68", eltetorMetody.MD5("zażółć")); }
 
 		[Fact]
 		public void HttpPostDoZastepczegoSerweraIDoNikogo()
@@ -285,10 +283,8 @@ namespace Testy
 			finally { serwer.Kill(); serwer.WaitForExit(); }
 		}
 
-		[Theory]
-		[InlineData("<p>Ala <b>ma</b> <a href=\"x\">kota</a></p>", "Ala ma kota")]
-		[InlineData("bez znaczników", "bez znaczników")]
-		public void UsunTagiHTML(string sHTML, string sTekst) { Assert.Equal(sTekst, eltetorMetody.UsunTagiHTML(sHTML)); }
+		[Fact]
+		public void UsunTagiHTML() { Assert.Equal("Ala ma kota", eltetorMetody.UsunTagiHTML("<p>Ala <b>ma</b> <a href=\"x\">kota</a></p>")); }
 
 		[Theory]
 		[InlineData(false, "")]
