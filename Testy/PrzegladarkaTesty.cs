@@ -209,10 +209,13 @@ namespace Testy
 		[Fact]
 		public void ZrzutPngPokazujeAtomy()
 		{
-			string sPng = Path.Combine(Path.GetTempPath(), "psm_" + Guid.NewGuid().ToString("N") + ".png");
+			// Katalog bez obrazów: okno zapisu Mono zakleszcza się, gdy zamknięcie trafi na tworzenie miniatur plików PNG.
+			string sKatalog = Directory.CreateDirectory("zrzut_psm").FullName, sPng = Path.Combine(sKatalog, "zrzut.png");
+			File.Delete(sPng);
 			using (Przegladarka f = Otworz())
 			{
 				Laduj(f, Woda);
+				P<SaveFileDialog>(f, "ZapiszFileDialog").InitialDirectory = sKatalog;
 				P<SaveFileDialog>(f, "ZapiszFileDialog").FileName = sPng;
 				Assert.Equal(new[] { "Zapisz obraz jako..." }, Pomocnik.Komunikaty(() => P<ToolStripButton>(f, "ZrzutButton").PerformClick()));
 			}
