@@ -187,26 +187,49 @@ namespace Testy
 			f.Show();
 			OpenFileDialog dlg = P<OpenFileDialog>(f, "OtworzDialog");
 			Func<string, object> pole = s => typeof(FileDialog).GetField(s, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
-			foreach (string sProgram in new[] { "/bin/true", "/usr/bin/touch" })
-				PrzyOknie<Form>(o => { if (o == pole("form")) { ((ComboBox)pole("fileNameComboBox")).Text = sProgram; ((Button)pole("openSaveButton")).PerformClick(); } },
-					() => P<ToolStripButton>(f, "DodajProgramButton").PerformClick());
-			P<ToolStripButton>(f, "SeparatorButton").PerformClick();
 			ListBox lista = P<ListBox>(f, "NarzedziaListBox");
-			Assert.Equal(new object[] { "true", "touch", "                  ― separator ―" }, new ArrayList(lista.Items).ToArray());
-			lista.SelectedIndex = 0;
+			TextBox parametr = P<TextBox>(f, "ParametrTextBox");
+			Action<string, string> edytuj = (sNazwa, sParametr) =>
+			{
+				P<TextBox>(f, "NazwaTextBox").Text = sNazwa;
+				parametr.Text = sParametr;
+				Pomocnik.Wywolaj(f, "NazwaTextBox_KeyDown", f, new KeyEventArgs(Keys.A));
+			};
+			Action<int> kliknij = i => { lista.SelectedIndex = i; Pomocnik.Wywolaj(f, "NarzedziaListBox_Click", lista, EventArgs.Empty); };
+			Action<string> dodaj = sProgram => PrzyOknie<Form>(o => { if (o == pole("form")) { ((ComboBox)pole("fileNameComboBox")).Text = sProgram; ((Button)pole("openSaveButton")).PerformClick(); } },
+				() => P<ToolStripButton>(f, "DodajProgramButton").PerformClick());
+			// Dodany program jest zaznaczony, z pustym parametrem, więc to, co wpisano zaraz potem, trafia do niego.
+			dodaj("/bin/true");
+			edytuj("true", "p");
+			dodaj("/usr/bin/touch");
+			Assert.Equal("", parametr.Text);
+			edytuj("Dotknij", sPlik);
+			// "Dodaj separator" najpierw zatwierdza edycję.
+			P<ToolStripButton>(f, "SeparatorButton").PerformClick();
+			Assert.Equal(new object[] { "true", "Dotknij", "                  ― separator ―" }, new ArrayList(lista.Items).ToArray());
+			// Zatwierdzenie edycji wiersza 0 przy kliknięciu wiersza 2 zostawia zaznaczony wiersz 2.
+			kliknij(0);
+			edytuj("true", "q");
+			kliknij(2);
 			P<ToolStripButton>(f, "UsunButton").PerformClick();
+			Assert.Equal(new object[] { "true", "Dotknij" }, new ArrayList(lista.Items).ToArray());
+			kliknij(0);
+			P<ToolStripButton>(f, "UsunButton").PerformClick();
+			P<ToolStripButton>(f, "SeparatorButton").PerformClick();
 			lista.SelectedIndex = 1;
 			P<ToolStripButton>(f, "WyzejButton").PerformClick();
-			lista.SelectedIndex = 1;
-			Pomocnik.Wywolaj(f, "_Odswiez");
-			P<TextBox>(f, "NazwaTextBox").Text = "Dotknij";
-			P<TextBox>(f, "ParametrTextBox").Text = sPlik;
-			Pomocnik.Wywolaj(f, "NazwaTextBox_KeyDown", f, new KeyEventArgs(Keys.A));
 			f.Close();
 
 			using (GlownaForma g = new GlownaForma(new List<strModuly>()))
 			{
-				ToolStripItemCollection menu = P<ToolStripDropDownButton>(g, "PrzybornikButton").DropDownItems;
+				ToolStripDropDown rozwijana = P<ToolStripDropDownButton>(g, "PrzybornikButton").DropDown;
+				ToolStripItemCollection menu = rozwijana.Items;
+				// Renderer paska nie rysuje jego tła, ale rozwijana rozwijana ma jasne tło.
+				using (Bitmap b = new Bitmap(rozwijana.Width, rozwijana.Height))
+				{
+					rozwijana.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+					Assert.True(b.GetPixel(b.Width - 4, b.Height / 2).GetBrightness() > 0.5f, b.GetPixel(b.Width - 4, b.Height / 2).ToString());
+				}
 				Assert.IsType<ToolStripSeparator>(menu[0]);
 				Assert.Equal("Dotknij", menu[1].Text);
 				Assert.Equal("Edytuj przybornik...", menu[3].Text);

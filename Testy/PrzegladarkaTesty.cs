@@ -31,6 +31,9 @@ namespace Testy
 
 		static void Klawisz(Przegladarka f, Keys k) { Pomocnik.Wywolaj(f, "Form_PreviewKeyDown", f, new PreviewKeyDownEventArgs(k)); }
 
+		// Znak klawisza, tak jak okno przetwarza go po PreviewKeyDown (mnemoniki).
+		static void Znak(Przegladarka f, char c) { Message m = Message.Create(f.Handle, 0x0102, (IntPtr)c, IntPtr.Zero); Pomocnik.Pole<Control>(f, "_glArea").PreProcessControlMessage(ref m); }
+
 		static T P<T>(Przegladarka f, string s) { return Pomocnik.Pole<T>(f, s); }
 
 		static string Plik(string sTresc)
@@ -174,16 +177,20 @@ namespace Testy
 				// Najniższy poziom detali rysuje kule jako wielościany o mniejszym obrysie.
 				detale.Value = detale.Minimum;
 				Assert.True(Niepuste(Obraz(f)) < iPrzed);
+				// Cyfra przy ukrytym panelu przełącza lampę raz: znak, który przychodzi po klawiszu, nie trafia do mnemonika &2.
 				Klawisz(f, Keys.D2);
+				Znak(f, '2');
 				Assert.True(P<CheckBox>(f, "Lampa2GroupBox").Checked && GL.IsEnabled(EnableCap.Light1));
 				Klawisz(f, Keys.F8);
 				Assert.False(GL.IsEnabled(EnableCap.Lighting));
 				Klawisz(f, Keys.F9);
 				Assert.True(GL.IsEnabled(EnableCap.Blend));
-				// Przy widocznym panelu nawigacyjnym cyfry nie przełączają lamp.
+				// Przy widocznym panelu nawigacyjnym klawisz cyfry nie przełącza lamp; robi to jej mnemonik.
 				P<ToolStripButton>(f, "PanelButton").PerformClick();
 				Klawisz(f, Keys.D2);
 				Assert.True(P<CheckBox>(f, "Lampa2GroupBox").Checked);
+				Znak(f, '2');
+				Assert.False(P<CheckBox>(f, "Lampa2GroupBox").Checked);
 			}
 		}
 

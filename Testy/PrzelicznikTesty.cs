@@ -80,6 +80,11 @@ namespace Testy
 				Assert.Equal("100 Kelwin [K] = -173,15 Celsjusz [°C]", Na(f));
 				Pomocnik.Wywolaj(f, "Form_PreviewKeyDown", f, new PreviewKeyDownEventArgs(Keys.OemMinus));
 				Assert.Equal("-100 Celsjusz [°C] = 173,15 Kelwin [K]", Z(f));
+				// Stała Rankine'a 491,67 (273,15 · 9/5) ze stopni Celsjusza i Reaumura.
+				Wybierz(f, "Temperatura", 0, 3, "0");
+				Assert.Equal("0 Celsjusz [°C] = 491,67 Rankin [°Rank]", Z(f));
+				Wybierz(f, "Temperatura", 4, 3, "80");
+				Assert.Equal("80 Reaumur [°R] = 671,67 Rankin [°Rank]", Z(f));
 			});
 		}
 

@@ -100,6 +100,7 @@ namespace Syvalor
 
         private void SeparatorButton_Click(object sender, EventArgs e)
         {
+            this._Aktualizuj();
             this.NarzedziaListBox.Items.Add((object)this._sSeparator);
             this.NazwaTextBox.Text = string.Empty;
             this.NazwaTextBox.Enabled = false;
@@ -125,6 +126,8 @@ namespace Syvalor
             if (!(this.OtworzDialog.FileName != ""))
                 return;
             this.NarzedziaListBox.Items.Add(Path.GetFileNameWithoutExtension(this.OtworzDialog.FileName));
+            this.NarzedziaListBox.SelectedIndex = this.NarzedziaListBox.Items.Count - 1;
+            this.ParametrTextBox.Text = string.Empty;
             this.NazwaTextBox.Text = Path.GetFileNameWithoutExtension(this.OtworzDialog.FileName);
             this.NazwaTextBox.Enabled = true;
             this.PrzegladajButton.Enabled = true;
@@ -260,7 +263,9 @@ namespace Syvalor
             if (this._iEdytowany == -1 || this.NarzedziaListBox.Items.Count == 0)
                 return;
             // The entry is replaced rather than changed in place, and the row text is rebuilt from
-            // the name box, or from the separator text when the name box is disabled.
+            // the name box, or from the separator text when the name box is disabled. The selection is
+            // kept, as removing and inserting the row may move it.
+            int iZaznaczony = this.NarzedziaListBox.SelectedIndex;
             this._lPrzybornik.RemoveAt(this._iEdytowany);
             strPrzybornik e = new strPrzybornik(this._iEdytowany, this.NazwaTextBox.Text, this.SciezkaTextBox.Text, this.ParametrTextBox.Text);
             this._lPrzybornik.Insert(this._iEdytowany, e);
@@ -269,6 +274,7 @@ namespace Syvalor
                 this.NarzedziaListBox.Items.Insert(this._iEdytowany, (object)this.NazwaTextBox.Text);
             else
                 this.NarzedziaListBox.Items.Insert(this._iEdytowany, (object)this._sSeparator);
+            this.NarzedziaListBox.SelectedIndex = iZaznaczony;
             this._iEdytowany = -1;
         }
 

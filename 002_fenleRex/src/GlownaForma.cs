@@ -123,6 +123,13 @@ namespace fenleRex
 			}
 		}
 		
+		// With the navigation panel hidden, Form_PreviewKeyDown has already toggled the lamp, so the digit
+		// is not passed on to the &1 ... &8 mnemonics of the hidden lamp boxes (Mono would toggle it back).
+		protected override bool ProcessDialogChar(char charCode)
+		{
+			return (!PanelButton.Checked && charCode >= '1' && charCode <= '8') || base.ProcessDialogChar(charCode);
+		}
+		
 		void Form_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
 		{
 			switch(e.KeyCode)
@@ -201,7 +208,7 @@ namespace fenleRex
 				case Keys.S:
 					if(ModifierKeys == Keys.Control)
 						if(ZrzutButton.Enabled)
-							ZrzutButton.PerformClick();
+							BeginInvoke(new MethodInvoker(ZrzutButton.PerformClick));
 				break;
 				case Keys.Subtract:
 					if(ModifierKeys == Keys.Shift)

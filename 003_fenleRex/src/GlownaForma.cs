@@ -271,7 +271,7 @@ namespace fenleRex
                     _lTemperatura.Add("Celsjusz [°C]|x|5/9*(x-32)|x-273,15|5/9*x-273,15|5/4*x");
                     _lTemperatura.Add("Fahrenheit [°F]|9/5*x+32|x|9/5*x-459,67|x-459,67|9/4*x+32");
                     _lTemperatura.Add("Kelwin [K]|x+273,15|5/9*(x+459,67)|x|5/9*x|5/4*x+273,15");
-                    _lTemperatura.Add("Rankin [°Rank]|9/5*x+491,68|x+459,67|9/5*x|x|9/4*x+491,68");
+                    _lTemperatura.Add("Rankin [°Rank]|9/5*x+491,67|x+459,67|9/5*x|x|9/4*x+491,67");
                     _lTemperatura.Add("Reaumur [°R]|4/5*x|4/9*(x-32)|4/5*x-218,52|4/9*x-218,52|x");
 
                     for (byte i = 0; i < _lTemperatura.Count; i++)
