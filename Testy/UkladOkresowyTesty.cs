@@ -222,10 +222,17 @@ namespace Testy
 		{
 			List<string> l = ZTablica(f =>
 			{
-				Fiszka k = Kliknij(f, 26);
+				Fiszka k = Kliknij(f, 3);
 				Przycisk(k, "OpisButton");
 				Przycisk(k, "KopiujButton");
-				Assert.Equal("Metal o największym znaczeniu technicznym, składnik stali i żeliwa. Jego jony przenoszą tlen w hemoglobinie.", Clipboard.GetText());
+				Assert.Equal("Najlżejszy metal, miękki metal alkaliczny. Stosowany w akumulatorach litowo-jonowych.", Clipboard.GetText());
+				// Kopiowanie pustego opisu kończyłoby program: każdy ze 118 pierwiastków ma opis.
+				Przycisk(k, "PierwszyButton");
+				for (int i = 1; i <= 118; i++)
+				{
+					if (i > 1) Przycisk(k, "NastepnyButton");
+					Assert.NotEqual("", Encja(k).sEksportujOpis);
+				}
 				Przycisk(k, "DrukujButton");
 				Przycisk(k, "WygladButton");
 				Assert.Equal(11, Pomocnik.Pole<RichTextBox>(k, "NotatnikRichTextBox").Font.Size);

@@ -533,8 +533,8 @@ _OdswiezWyglad();
 //Kopij
 private void KopiujButton_Click(object sender, EventArgs e)
 {
-// The notes tab (3) copies nothing here. On that tab the button is disabled, so PerformClick from
-// Ctrl+C does nothing.
+// The notes tab (3) copies nothing here. On that tab the button is disabled, and Ctrl+C clicks it
+// only while it is enabled, leaving the copy to the notes box itself.
 switch (_byZakladka)
 {
 case 1:
@@ -648,7 +648,7 @@ break;
 
 // C = kopiuj tekst do schowka
 case Keys.C:
-if (ModifierKeys == Keys.Control)	KopiujButton.PerformClick();
+if (ModifierKeys == Keys.Control && KopiujButton.Enabled)	KopiujButton.PerformClick();
 break;
 
 // S = zapisz tekst do pliku
