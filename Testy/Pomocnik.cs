@@ -21,12 +21,15 @@ namespace Testy
 		public static List<string> Komunikaty(Action akcja, DialogResult odpowiedz = DialogResult.OK)
 		{
 			List<string> lKomunikaty = new List<string>();
+			List<Form> lOdpowiedziane = new List<Form>();
 			Timer zegar = new Timer { Interval = 100 };
 			zegar.Tick += delegate
 			{
 				foreach (Form okno in new ArrayList(Application.OpenForms))
 				{
-					if (!okno.Modal || okno.DialogResult != DialogResult.None) continue;
+					// Okno plików Mono jest używane ponownie i zachowuje poprzedni DialogResult.
+					if (!okno.Modal || lOdpowiedziane.Contains(okno)) continue;
+					lOdpowiedziane.Add(okno);
 					FieldInfo tresc = okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 					if (okno is WyjatekForma)
 					{
@@ -38,7 +41,9 @@ namespace Testy
 						lKomunikaty.Add(okno.Text + ": " + ((Control)tresc.GetValue(okno)).Text);
 					}
 					else lKomunikaty.Add(tresc != null ? okno.Text + ": " + tresc.GetValue(okno) : okno.Text);
-					okno.DialogResult = odpowiedz;
+					// Okno plików zwraca OK tylko po kliknięciu swojego przycisku.
+					if (odpowiedz == DialogResult.OK && okno.AcceptButton != null) okno.AcceptButton.PerformClick();
+					else okno.DialogResult = odpowiedz;
 				}
 			};
 			zegar.Start();

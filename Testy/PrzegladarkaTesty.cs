@@ -225,17 +225,20 @@ namespace Testy
 				P<SaveFileDialog>(f, "ZapiszFileDialog").InitialDirectory = sKatalog;
 				P<SaveFileDialog>(f, "ZapiszFileDialog").FileName = sPng;
 				Assert.Equal(new[] { "Zapisz obraz jako..." }, Pomocnik.Komunikaty(() => P<ToolStripButton>(f, "ZrzutButton").PerformClick()));
+				using (Bitmap b = new Bitmap(sPng))
+				{
+					// Widok ma pół szerokości 8 jednostek: tlen (czerwony) w środku, wodór (biały) w (1,74; 1,35), tło czarne.
+					int s = b.Width;
+					Color o = b.GetPixel(s / 2, s / 2), h = b.GetPixel((int)(s / 2 + 1.74 * s / 16), (int)(s / 2 - 1.35 * s / 16)), t = b.GetPixel(2, 2);
+					Assert.True(o.R > 100 && o.G < 60 && o.B < 60, o.ToString());
+					Assert.True(h.R > 100 && h.G > 100 && h.B > 100, h.ToString());
+					Assert.True(t.R + t.G + t.B == 0, t.ToString());
+				}
+				// Okno pamięta nazwę poprzedniego zapisu, a „Anuluj” i tak nie zapisuje nic.
+				File.Delete(sPng);
+				Assert.Equal(new[] { "Zapisz obraz jako..." }, Pomocnik.Komunikaty(() => P<ToolStripButton>(f, "ZrzutButton").PerformClick(), DialogResult.Cancel));
+				Assert.False(File.Exists(sPng));
 			}
-			using (Bitmap b = new Bitmap(sPng))
-			{
-				// Widok ma pół szerokości 8 jednostek: tlen (czerwony) w środku, wodór (biały) w (1,74; 1,35), tło czarne.
-				int s = b.Width;
-				Color o = b.GetPixel(s / 2, s / 2), h = b.GetPixel((int)(s / 2 + 1.74 * s / 16), (int)(s / 2 - 1.35 * s / 16)), t = b.GetPixel(2, 2);
-				Assert.True(o.R > 100 && o.G < 60 && o.B < 60, o.ToString());
-				Assert.True(h.R > 100 && h.G > 100 && h.B > 100, h.ToString());
-				Assert.True(t.R + t.G + t.B == 0, t.ToString());
-			}
-			File.Delete(sPng);
 		}
 
 		[Fact]

@@ -1242,8 +1242,7 @@ namespace fenleRex
 		
 		void ZrzutButton_Click(object sender, EventArgs e)
 		{
-			ZapiszFileDialog.ShowDialog();
-			if(ZapiszFileDialog.FileName != string.Empty)
+			if(ZapiszFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				// Saves a copy of the captured frame. The capture reflects whatever was last drawn
 				// into the GL buffer.
