@@ -37,8 +37,6 @@ namespace Testy
 			return (Fiszka)Fiszki().Last();
 		}
 
-		static IEnumerable<Control> Wszystkie(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x))); }
-
 		static void Przycisk(Form f, string sNazwa) { Pomocnik.Pole<ToolStripButton>(f, sNazwa).PerformClick(); }
 
 		static uop::fenleRex.strEncja Encja(Fiszka k) { return Pomocnik.Pole<uop::fenleRex.strEncja>(k, "_strPierwiastek"); }
@@ -121,26 +119,16 @@ namespace Testy
 		[Fact]
 		public void FiszkaZelazaZapisanaDoPliku()
 		{
-			string sPlik = Path.Combine(Path.GetTempPath(), "zelazo_test.txt");
+			// Katalog bez obrazów (zob. ZrzutPngPokazujeAtomy); okno zapisu proponuje nazwę pierwiastka.
+			string sKatalog = Directory.CreateDirectory("fiszka_zapis").FullName, sPlik = Path.Combine(sKatalog, "Żelazo.txt");
 			File.Delete(sPlik);
-			// Okno zapisu Mono przyjmuje nazwę pliku dopiero po kliknięciu "Save" (odpowiedź pomocnika jej nie ustawia),
-			// więc ten zegar wpisuje ścieżkę i klika.
-			Timer zegar = new Timer { Interval = 10 };
-			zegar.Tick += delegate
-			{
-				Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Text == "Save As");
-				if (d == null) return;
-				zegar.Stop();
-				Wszystkie(d).OfType<ComboBox>().First(c => c.Text == "Żelazo").Text = sPlik;
-				Wszystkie(d).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-			};
 			Tablica f = new Tablica();
 			Fiszka k = null;
 			Assert.Empty(Pomocnik.Komunikaty(() => { f.Show(); k = Kliknij(f, 26); Przycisk(k, "SzczegolyButton"); }));
 			Assert.Equal("Informacje o pierwiastku [Żelazo]", k.Text);
-			zegar.Start();
-			try { Przycisk(k, "ZapiszButton"); }
-			finally { zegar.Dispose(); f.Close(); }
+			Pomocnik.Pole<SaveFileDialog>(k, "ZapiszSaveDialog").InitialDirectory = sKatalog;
+			try { Assert.Equal(new[] { "Save As" }, Pomocnik.Komunikaty(() => Przycisk(k, "ZapiszButton"))); }
+			finally { f.Close(); }
 			Assert.Equal("Nazwa polska: Żelazo\r\nSymbol: Fe\r\nLiczba atomowa: Z = 26\r\nMasa atomowa: 55,845 [u]\r\n" + Environment.NewLine, File.ReadAllText(sPlik));
 		}
 
