@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Syvalor;
 using Xunit;
@@ -22,6 +23,23 @@ namespace Testy
 			Assert.Empty(eltetorSQL.PobierzWiersz("SELECT ? FROM ?", lBledne));
 			Assert.Empty(eltetorSQL.PobierzWszystko("SELECT ? FROM ?", lBledne));
 			Assert.Equal(-1, eltetorSQL.Zapytanie("DELETE FROM ?", lBledne.Skip(1).ToList()));
+		}
+
+		[Fact]
+		public void StartZInnegoKataloguRoboczegoZnajdujeBazeObokProgramu()
+		{
+			string sKatalog = Environment.CurrentDirectory, sStatus = null;
+			Timer t = new Timer { Interval = 100 };
+			t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f is GlownaForma && f.Visible) { sStatus = Pomocnik.Pole<ToolStripStatusLabel>(f, "IloscModulowLabel").Text; f.Close(); } };
+			t.Start();
+			try
+			{
+				// Jak przy starcie ze skrótu: katalog roboczy inny niż folder programu, w którym leży baza.
+				Environment.CurrentDirectory = Path.GetTempPath();
+				Assert.Empty(Pomocnik.Komunikaty(() => typeof(GlownaForma).Assembly.GetType("Syvalor.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null)));
+				Assert.Equal("Liczba modułów: 3", sStatus);
+			}
+			finally { t.Dispose(); Environment.CurrentDirectory = sKatalog; }
 		}
 
 		[Fact]

@@ -213,7 +213,9 @@ namespace Testy
 			kliknij(2);
 			P<ToolStripButton>(f, "UsunButton").PerformClick();
 			Assert.Equal(new object[] { "true", "Dotknij" }, new ArrayList(lista.Items).ToArray());
+			// Usunięcie wiersza w trakcie edycji nie zostawia jej dla wiersza, który zajmie jego miejsce.
 			kliknij(0);
+			edytuj("true", "r");
 			P<ToolStripButton>(f, "UsunButton").PerformClick();
 			P<ToolStripButton>(f, "SeparatorButton").PerformClick();
 			lista.SelectedIndex = 1;
@@ -249,14 +251,22 @@ namespace Testy
 				Assert.Contains("System.InvalidOperationException: blad zadania 3", File.ReadAllText("xunit.console.log", System.Text.Encoding.Default));
 				Assert.Equal(new[] { "Kopiuj do schowka: Informacja o błędzie została skopiowana do schowka" }, Pomocnik.Komunikaty(() => Pomocnik.Wywolaj(f, "KopiujButton_Click", f, EventArgs.Empty)));
 				Assert.Equal("blad zadania 3", Clipboard.GetText());
-				try
+				// Bez serwera i z serwerem, który odpowiada pustą treścią: raport niewysłany, okno znów czynne.
+				foreach (bool bPustaOdpowiedz in new[] { false, true })
 				{
-					eltetorParametry.ReportUrl = "http://localhost:" + WolnyPort() + "/raport";
-					List<string> l = Pomocnik.Komunikaty(() => Pomocnik.Wywolaj(f, "RaportujLabel_Click", f, EventArgs.Empty), DialogResult.Yes);
-					Assert.Equal("Błąd podczas wysyłania raportu: Niestety w chwili obecnej wysłanie raportu nie jest możliwe", l[1]);
-					Assert.True(f.Enabled && P<ToolStripButton>(f, "ZamknijButton").Enabled);
+					int iPort = WolnyPort();
+					HttpListener h = new HttpListener();
+					h.Prefixes.Add("http://localhost:" + iPort + "/");
+					if (bPustaOdpowiedz) { h.Start(); h.BeginGetContext(r => { HttpListenerResponse o = h.EndGetContext(r).Response; o.ContentLength64 = 0; o.Close(); }, null); }
+					try
+					{
+						eltetorParametry.ReportUrl = "http://localhost:" + iPort + "/raport";
+						List<string> l = Pomocnik.Komunikaty(() => Pomocnik.Wywolaj(f, "RaportujLabel_Click", f, EventArgs.Empty), DialogResult.Yes);
+						Assert.Equal("Błąd podczas wysyłania raportu: Niestety w chwili obecnej wysłanie raportu nie jest możliwe", l[1]);
+						Assert.True(f.Enabled && P<ToolStripButton>(f, "ZamknijButton").Enabled);
+					}
+					finally { eltetorParametry.ReportUrl = sUrl; h.Close(); }
 				}
-				finally { eltetorParametry.ReportUrl = sUrl; }
 			}
 		}
 
@@ -327,6 +337,7 @@ namespace Testy
 				Action<string, object[]> sql = (s, a) => { using (SqliteCommand k = new SqliteCommand(s, c)) { for (int i = 0; i < a.Length; i++) k.Parameters.AddWithValue("@p" + i, a[i]); k.ExecuteNonQuery(); } };
 				sql("INSERT INTO pomoc_tematy VALUES (@p0, @p1, @p2, @p3, 9)", new object[] { 90, 1, "Podtemat", 1 });
 				sql("INSERT INTO pomoc_tematy VALUES (@p0, @p1, @p2, @p3, 9)", new object[] { 91, 0, "Ukryty temat", 0 });
+				sql("INSERT INTO pomoc_tematy VALUES (@p0, @p1, @p2, @p3, 9)", new object[] { 94, 90, "Temat w podtemacie", 1 });
 				sql("INSERT INTO pomoc_dane VALUES (@p0, @p1, @p2, 'x', @p3, @p4, 9)", new object[] { 92, 90, "Artykuł w podtemacie", "podtemat", 1 });
 				sql("INSERT INTO pomoc_dane VALUES (@p0, @p1, @p2, 'x', @p3, @p4, 9)", new object[] { 93, 3, "Ukryty artykuł", "ukryty", 0 });
 				try
@@ -339,6 +350,7 @@ namespace Testy
 					Assert.Equal(3, tn.Nodes.Count);
 					Assert.Null(tv.Nodes["k_2"].Nodes["k_3"].Nodes["t_93"]);
 					Assert.Same(tn.Nodes["k_90"].Nodes["t_92"], tv.SelectedNode);
+					Assert.NotNull(tn.Nodes["k_90"].Nodes["k_94"]);
 					Assert.Equal("Wszystkich tematów: 7", P<ToolStripStatusLabel>(p, "IloscRekordowLabel").Text);
 					p.Close();
 				}

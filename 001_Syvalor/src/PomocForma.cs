@@ -107,7 +107,7 @@ namespace Syvalor
 
 				foreach( SortedList<string, string> slKategoria in lWynik)
 				{
-					if (Convert.ToInt16(slKategoria["hierarchia"]) > 0) KategorieTreeView.Nodes["k_" + slKategoria["hierarchia"]].Nodes.Add("k_" + slKategoria["id"], slKategoria["nazwa"], 0);
+					if (Convert.ToInt16(slKategoria["hierarchia"]) > 0) KategorieTreeView.Nodes.Find("k_" + slKategoria["hierarchia"], true)[0].Nodes.Add("k_" + slKategoria["id"], slKategoria["nazwa"], 0);
 					else KategorieTreeView.Nodes.Add("k_" + slKategoria["id"], slKategoria["nazwa"], 0);
 				}
 
@@ -462,6 +462,9 @@ namespace Syvalor
 
 							HistoriaIndeks++;
 							Historia.Insert(HistoriaIndeks, "t_" + sIndeks);
+
+							//usuwamy dalszą część historii
+							if (HistoriaIndeks != Historia.Count - 1) do { Historia.RemoveAt(Historia.Count - 1); } while ((Historia.Count - 1) != HistoriaIndeks);
 
 							//po zmianie okna od razu sprawdź aktywność HISTORII
 							if (HistoriaIndeks > 0) WsteczButton.Enabled = true;

@@ -81,9 +81,9 @@ namespace Syvalor
 										//Wyszukuje wszelkie wystąpienia interfejsu w bibliotece dll.//
 										Type interfejs = tTyp.GetInterface("fenleRex.eltetorInterface", true);
 										// The interface is matched by name, ignoring case. The
-										// check runs once per matching type, so a file with two
-										// such types is listed twice.
-										if ((interfejs) != null) { _SprawdzPoprawnoscModulu(sPliki[i]); }
+										// check runs for the first matching type only, so a file
+										// with two such types is listed once.
+										if ((interfejs) != null) { _SprawdzPoprawnoscModulu(sPliki[i]); break; }
 									}
 								}
 							}

@@ -22,9 +22,9 @@ namespace Syvalor
 
 			if (bMutexJednaInstancja)
 			{
-				// The path is relative, so the file is looked up in the current working directory;
-				// for Syvalor.exe that is Syvalor.db3.
-				if (File.Exists(Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".db3") == true)
+				// The file sits beside the executable, whatever the working directory; for
+				// Syvalor.exe that is Syvalor.db3.
+				if (File.Exists(Path.ChangeExtension(Application.ExecutablePath, ".db3")) == true)
 				{
 					// Mono does not implement WindowsIdentity.User; the value then stays empty.
 					string sUzytkownik = String.Empty;

@@ -141,6 +141,9 @@ namespace Syvalor
 
         private void UsunButton_Click(object sender, EventArgs e)
         {
+            // Pending edits are committed first, as for a move, since removing rows changes the
+            // index that _iEdytowany refers to.
+            this._Aktualizuj();
             // Each pass removes the row at SelectedIndex and rebuilds the backing list without
             // that entry, renumbering positions so they stay contiguous from 0; the loop ends once
             // no row is selected.
@@ -289,7 +292,7 @@ namespace Syvalor
             eltetorRejestr.eltetorWyczyscPrzybornik();
             // Commits the text boxes when they differ from the selected entry, in case the last
             // edit did not go through _Aktualizuj.
-            if (this.NazwaTextBox.Enabled && this.NarzedziaListBox.SelectedIndex >= 0 && (this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sNazwa != this.NazwaTextBox.Text || this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sPolozenie != this.ParametrTextBox.Text || this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sParametr != this.SciezkaTextBox.Text))
+            if (this.NazwaTextBox.Enabled && this.NarzedziaListBox.SelectedIndex >= 0 && (this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sNazwa != this.NazwaTextBox.Text || this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sPolozenie != this.SciezkaTextBox.Text || this._lPrzybornik[this.NarzedziaListBox.SelectedIndex].sParametr != this.ParametrTextBox.Text))
                 this._Aktualizuj();
             this._lPrzybornik.ForEach((strPrzybornik strPozycja) =>
             {

@@ -75,8 +75,8 @@ namespace Syvalor {
 
 					// Only a reply starting with '0' counts as sent; a successful send ends the
 					// process here with exit code 1, so the controls are never re-enabled. An
-					// empty reply would throw on the index.
-					if(odpowiedz[0] == '0') {
+					// empty reply counts as not sent.
+					if(odpowiedz.StartsWith("0")) {
 						MessageBox.Show("Informacja o błędzie została wysłana", "Raport wysłany", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						Environment.Exit(1);
 					}

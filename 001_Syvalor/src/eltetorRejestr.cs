@@ -41,6 +41,7 @@ namespace Syvalor
                 {
                     key.DeleteValue(str);
                 }
+                key.Close();
             }
         }
 
@@ -55,6 +56,7 @@ namespace Syvalor
             if (key != null)
             {
                 string[] valueNames = key.GetValueNames();
+                key.Close();
                 if (valueNames != null)
                 {
                     foreach (string str in valueNames)
@@ -72,12 +74,12 @@ namespace Syvalor
         /// </summary>
         public static int CzytajInt(RegistryKey rTyp, string sKlucz, string sNazwa, int iDomyslnaWartosc, bool bUtworz)
         {
-            RegistryKey key = rTyp;
-            if (key.OpenSubKey(sKlucz) == null)
+            RegistryKey key = rTyp.OpenSubKey(sKlucz);
+            if (key == null)
             {
                 if (bUtworz)
                 {
-                    key.CreateSubKey(sKlucz);
+                    key = rTyp.CreateSubKey(sKlucz);
                     // Registry.SetValue takes a full path, and RegistryKey.ToString() yields the
                     // root name, such as "HKEY_CURRENT_USER".
                     Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iDomyslnaWartosc, RegistryValueKind.DWord);
@@ -85,6 +87,7 @@ namespace Syvalor
                 }
                 return iDomyslnaWartosc;
             }
+            key.Close();
             // The cast assumes the stored value is a DWORD. A value of another kind fails the
             // cast.
             int num = (int) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iDomyslnaWartosc);
@@ -102,17 +105,18 @@ namespace Syvalor
         /// </summary>
         public static string CzytajString(RegistryKey rTyp, string sKlucz, string sNazwa, string sDomyslnaWartosc, bool bUtworz)
         {
-            RegistryKey key = rTyp;
-            if (key.OpenSubKey(sKlucz) == null)
+            RegistryKey key = rTyp.OpenSubKey(sKlucz);
+            if (key == null)
             {
                 if (bUtworz)
                 {
-                    key.CreateSubKey(sKlucz);
+                    key = rTyp.CreateSubKey(sKlucz);
                     Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sDomyslnaWartosc, RegistryValueKind.String);
                     key.Close();
                 }
                 return sDomyslnaWartosc;
             }
+            key.Close();
             string str = (string) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sDomyslnaWartosc);
             if ((str == sDomyslnaWartosc) && bUtworz)
             {
@@ -127,23 +131,23 @@ namespace Syvalor
         /// </summary>
         public static void ZapiszInt(RegistryKey rTyp, string sKlucz, string sNazwa, int iWartosc)
         {
-            RegistryKey key = rTyp;
-            if (key.OpenSubKey(sKlucz) == null)
+            RegistryKey key = rTyp.OpenSubKey(sKlucz);
+            if (key == null)
             {
-                key.CreateSubKey(sKlucz);
-                key.Close();
+                key = rTyp.CreateSubKey(sKlucz);
             }
+            key.Close();
             Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iWartosc, RegistryValueKind.DWord);
         }
 
         public static void ZapiszString(RegistryKey rTyp, string sKlucz, string sNazwa, string sWartosc)
         {
-            RegistryKey key = rTyp;
-            if (key.OpenSubKey(sKlucz) == null)
+            RegistryKey key = rTyp.OpenSubKey(sKlucz);
+            if (key == null)
             {
-                key.CreateSubKey(sKlucz);
-                key.Close();
+                key = rTyp.CreateSubKey(sKlucz);
             }
+            key.Close();
             Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sWartosc, RegistryValueKind.String);
         }
 
@@ -157,6 +161,7 @@ namespace Syvalor
             if (key != null)
             {
                 string[] valueNames = key.GetValueNames();
+                key.Close();
                 // The field order here must match the order used in eltetorZapiszSchemat and
                 // eltetorWczytajSchemat, or no scheme will ever match.
                 string str = strDokument.sCzcionka + "|" + strDokument.sRozmiar + "|" + strDokument.sKolorTla + "|" + strDokument.sKolorCzcionki + "|" + strDokument.sKolorOdsylacza + "|" + strDokument.sKolorPodswietlenia;
@@ -181,6 +186,7 @@ namespace Syvalor
             if (key != null)
             {
                 string[] valueNames = key.GetValueNames();
+                key.Close();
                 if (valueNames != null)
                 {
                     foreach (string str in valueNames)
@@ -202,10 +208,11 @@ namespace Syvalor
         /// </summary>
         public static void eltetorUsunSchemat(string sNazwa)
         {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\SchematySzablonow");
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\SchematySzablonow", true);
             if (key != null)
             {
-                Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\SchematySzablonow", true).DeleteValue(sNazwa);
+                key.DeleteValue(sNazwa);
+                key.Close();
             }
         }
 
@@ -352,6 +359,7 @@ namespace Syvalor
             if (key != null)
             {
                 string[] valueNames = key.GetValueNames();
+                key.Close();
                 if (valueNames != null)
                 {
                     foreach (string str in valueNames)
@@ -393,17 +401,18 @@ namespace Syvalor
         }
 
         /// <summary>
-        /// The key is opened again for each value because the first handle is read-only.
+        /// The key is opened writable once and closed after every value is deleted.
         /// </summary>
         public static void eltetorWyczyscPrzybornik()
         {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\Przybornik");
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\Przybornik", true);
             if (key != null)
             {
                 foreach (string str in key.GetValueNames())
                 {
-                    Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\Przybornik", true).DeleteValue(str);
+                    key.DeleteValue(str);
                 }
+                key.Close();
             }
         }
 

@@ -9,7 +9,7 @@ namespace Syvalor
 {
 	//POŁĄCZENIE Z BAZĄ DANYCH//
 	/// <summary>
-	/// Baza SQLite &lt;nazwa programu&gt;.db3 w katalogu roboczym, otwierana przy pierwszym użyciu i trzymana otwarta.
+	/// Baza SQLite &lt;nazwa programu&gt;.db3 obok pliku programu, otwierana przy pierwszym użyciu i trzymana otwarta.
 	/// Każdy znak ? zapytania, od lewej, zastępuje kolejny element lParametry jako zwykły tekst (nazwy tabel i kolumn
 	/// także), więc cytowanie należy do wywołującego. Błąd daje pusty wynik zamiast wyjątku.
 	/// </summary>
@@ -21,7 +21,7 @@ namespace Syvalor
 		{
 			if (_Polaczenie == null)
 			{
-				SqliteConnection Polaczenie = new SqliteConnection("Data Source=" + Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".db3");
+				SqliteConnection Polaczenie = new SqliteConnection("Data Source=" + Path.ChangeExtension(Application.ExecutablePath, ".db3"));
 				Polaczenie.Open();
 				_Polaczenie = Polaczenie;
 			}
