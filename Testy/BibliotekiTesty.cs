@@ -6,7 +6,7 @@ namespace Testy
 {
 	public class BibliotekiTesty
 	{
-		const string Styl = "<html><head><style type=\"text/css\">body { background-color: #FFFFFF; }* { color: #000000; font-family: Tahoma; font-size: 11 px; line-height: 14px;";
+		const string Styl = "<html><head><style type=\"text/css\">body { background-color: #FFFFFF; }* { color: #000000; font-family: Tahoma; font-size: 11px; line-height: 14px;";
 
 		static st::fenleRex.strEncja Encja(string sPodobne)
 		{

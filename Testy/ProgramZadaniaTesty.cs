@@ -142,7 +142,7 @@ namespace Testy
 			PrzyOknie<DostosujForma>(d => { P<NumericUpDown>(d, "RozmiarNumericUpDown").Value = 17; P<Button>(d, "OKButton").PerformClick(); },
 				() => P<ToolStripButton>(p, "WygladButton").PerformClick());
 			Assert.Equal("17", P<strPomoc>(p, "_strPomoc").sRozmiar);
-			Assert.Contains("font-size: 17 px", P<strPomoc>(p, "_strPomoc").sHTML);
+			Assert.Contains("font-size: 17px;", P<strPomoc>(p, "_strPomoc").sHTML);
 			p.Text = "Pomoc [inny artykuł]";
 			Assert.Equal(sPrzed.Replace("|11|", "|17|"), eltetorMetody.DostosujDokument(p, false));
 			Assert.Equal("Tahoma|11|FFFFFF|000000|008080|D2691E", eltetorMetody.DostosujDokument(inne, false));

@@ -102,7 +102,7 @@ namespace Syvalor
         {
             get
             {
-                return ("<html><head><style type=\"text/css\">body { background-color: #" + this.sKolorTla + "; }* { font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + " px; color: #" + this.sKolorCzcionki + ";}a:link { color: #" + this.sKolorOdsylacza + "; }a:hover { color: #" + this.sKolorPodswietlenia + "; }a:visited { color: #" + this.sKolorCzcionki + "; }</style></head><body><br /><br /><b>Chemia</b> <u>to</u> <i>nauka</i> <a href=\"#\">zajmująca</a> <b>się</b> <u>prawami</u>, <i>według</i> <a href=\"#\">których</a> <b>atomy</b> <u>łączą</u> <i>się</i> <a href=\"#\">w</a> <b>trwałe</b> <u>struktury</u> <i>powiązane</i> <a href=\"#\">wiązaniami</a> <b>chemicznymi</b> <u>zwane</u> <i>związkami</i> <a href=\"#\">chemicznymi</a> <b>oraz</b> <u>przemianami</u> <i>jednych</i> <a href=\"#\">związków</a> <b>w</b> <u>drugie</u> <i>na</i> <a href=\"#\">drodze</a> <b>reakcji</b> <u>chemicznych</u>.</body></html>");
+                return ("<html><head><style type=\"text/css\">body { background-color: #" + this.sKolorTla + "; }* { font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + "px; color: #" + this.sKolorCzcionki + ";}a:link { color: #" + this.sKolorOdsylacza + "; }a:hover { color: #" + this.sKolorPodswietlenia + "; }a:visited { color: #" + this.sKolorCzcionki + "; }</style></head><body><br /><br /><b>Chemia</b> <u>to</u> <i>nauka</i> <a href=\"#\">zajmująca</a> <b>się</b> <u>prawami</u>, <i>według</i> <a href=\"#\">których</a> <b>atomy</b> <u>łączą</u> <i>się</i> <a href=\"#\">w</a> <b>trwałe</b> <u>struktury</u> <i>powiązane</i> <a href=\"#\">wiązaniami</a> <b>chemicznymi</b> <u>zwane</u> <i>związkami</i> <a href=\"#\">chemicznymi</a> <b>oraz</b> <u>przemianami</u> <i>jednych</i> <a href=\"#\">związków</a> <b>w</b> <u>drugie</u> <i>na</i> <a href=\"#\">drodze</a> <b>reakcji</b> <u>chemicznych</u>.</body></html>");
             }
         }
 
@@ -128,7 +128,7 @@ namespace Syvalor
         {
             get
             {
-                string str = "<html><head><style type=\"text/css\">body { background-color: #" + this.sKolorTla + "; }* { color: #" + this.sKolorCzcionki + "; font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + " px; line-height: 14px;}a:link { color: #" + this.sKolorOdsylacza + "; }a:visited { color: #" + this.sKolorOdsylacza + "; }a:hover { color: #" + this.sKolorPodswietlenia + "; }div.tytul { margin-bottom: 10px; font-weight: bold; }h1 { padding-bottom: 10px; margin-bottom: 0px; font-size: 15px; }</style></head><body>{0}</body></html>";
+                string str = "<html><head><style type=\"text/css\">body { background-color: #" + this.sKolorTla + "; }* { color: #" + this.sKolorCzcionki + "; font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + "px; line-height: 14px;}a:link { color: #" + this.sKolorOdsylacza + "; }a:visited { color: #" + this.sKolorOdsylacza + "; }a:hover { color: #" + this.sKolorPodswietlenia + "; }div.tytul { margin-bottom: 10px; font-weight: bold; }h1 { padding-bottom: 10px; margin-bottom: 0px; font-size: 15px; }</style></head><body>{0}</body></html>";
                 // Replace is used instead of string.Format because the CSS braces would break
                 // Format. Every "{0}" in the template is replaced, while sNazwa and sTresc are
                 // inserted as raw HTML.

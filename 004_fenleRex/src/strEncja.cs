@@ -31,7 +31,7 @@ namespace fenleRex
                     + sCzcionka
                     + "; font-size: "
                     + sRozmiar
-                    + " px; line-height: 14px; }a:link { color: #"
+                    + "px; line-height: 14px; }a:link { color: #"
                     + sKolorOdsylacza
                     + "; }a:visited { color: #"
                     + sKolorOdsylacza
@@ -42,9 +42,9 @@ namespace fenleRex
                     + "</div><div class=\"tresc\">"
                     + sTresc
                     + "</div>";
-                // A null sPodobne is not equal to string.Empty, so it still adds the related-terms
-                // list; only an empty string omits it.
-                if (sPodobne != string.Empty)
+                // The related-terms list is added only when sPodobne holds text; null or empty
+                // omits it.
+                if (!string.IsNullOrEmpty(sPodobne))
                     html = html + "<ul class=\"pokrewne\">Terminy powiązane:<br /><br />" + sPodobne + "</ul>";
                 html = html + "</body></html>";
 

@@ -26,12 +26,12 @@ namespace fenleRex
             get
             {
                 // Colour properties are inserted after a '#', so they must hold bare hex digits;
-                // sRozmiar is followed by " px", so it must be a bare number.
+                // sRozmiar is followed by "px", so it must be a bare number.
                 string sSzablonStrony = "<html><head><style type=\"text/css\">body { background-color: #" + sKolorTla
                     + "; }* { color: #" + sKolorCzcionki
                     + "; font-family: " + sCzcionka
                     + "; font-size: " + sRozmiar
-                    + " px; line-height: 14px;}a:link { color: #" + sKolorOdsylacza
+                    + "px; line-height: 14px;}a:link { color: #" + sKolorOdsylacza
                     + "; }a:visited { color: #" + sKolorOdsylacza
                     + "; }a:hover { color: #" + sKolorPodswietlenia
                     + "; }div.tytul { margin-bottom: 10px; font-weight: bold; }h1 { padding-bottom: 10px; margin-bottom: 0px; font-size: 15px; }</style></head><body>{0}</body></html>";
