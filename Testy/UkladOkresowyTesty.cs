@@ -140,6 +140,7 @@ namespace Testy
 				Fiszka k = Kliknij(f, 26);
 				string s = Encja(k).sWyswietlSzczegolyHTML;
 				Assert.Contains("<h1>Żelazo</h1>", s);
+				Assert.Contains("font-family: Tahoma; font-size: 11px;", s);
 				Assert.Contains("Liczba atomowa:</td><td width=\"50%\" valign=\"top\"><span class=\"przedrostek\">Z =</span> 26</td>", s);
 				Assert.Contains(">55,845 <span class=\"przyrostek\">[u]</span></td>", s);
 				// Kolory z uop_ustawienia przekazane przez tablicę.
@@ -223,7 +224,7 @@ namespace Testy
 				}
 				Przycisk(k, "DrukujButton");
 				Przycisk(k, "WygladButton");
-				Assert.Equal(11, Pomocnik.Pole<RichTextBox>(k, "NotatnikRichTextBox").Font.Size);
+				Assert.Equal(8, Pomocnik.Pole<RichTextBox>(k, "NotatnikRichTextBox").Font.Size);
 				Przycisk(k, "PomocButton");
 				Przycisk(f, "PomocButton");
 				List<PomocForma> lPomoc = Application.OpenForms.OfType<PomocForma>().ToList();

@@ -352,7 +352,7 @@ _strPierwiastek.sKolorPodswietlenia = lDostosuj[5];
 
 NotatnikRichTextBox.BackColor = System.Drawing.ColorTranslator.FromHtml("#" + _strPierwiastek.sKolorTla);
 NotatnikRichTextBox.ForeColor = System.Drawing.ColorTranslator.FromHtml("#" + _strPierwiastek.sKolorCzcionki);
-NotatnikRichTextBox.Font = new Font(_strPierwiastek.sCzcionka, Convert.ToInt16(_strPierwiastek.sRozmiar));
+NotatnikRichTextBox.Font = new Font(_strPierwiastek.sCzcionka, Convert.ToInt16(_strPierwiastek.sRozmiar) - 3);
 _OdswiezWyglad();
 }
 }
@@ -417,6 +417,12 @@ if (NotatnikRichTextBox.SelectedText.Length > 0)
 UsunMenuItem.Enabled = true;
 WytnijMenuItem.Enabled = true;
 KopiujMenuItem.Enabled = true;
+}
+else
+{
+UsunMenuItem.Enabled = false;
+WytnijMenuItem.Enabled = false;
+KopiujMenuItem.Enabled = false;
 }
 }
 else

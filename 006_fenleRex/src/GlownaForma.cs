@@ -428,8 +428,10 @@ namespace fenleRex
 			string sTag = "";
 
 			try {
+				// The paint Graphics belongs to the framework and is not disposed here.
+				Graphics gObrazek = e.Graphics;
 				using (Pen pWiersze = new Pen(Color.White, 1)) {
-					using (Graphics gObrazek = e.Graphics) {
+					{
 						using (Image imgObrazek = new Bitmap(this.Width, this.Height)) {
 							using (Graphics oRysownik = Graphics.FromImage(imgObrazek)) {
 								string[] sParametry;

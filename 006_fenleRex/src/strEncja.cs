@@ -46,7 +46,7 @@ namespace fenleRex
                 s =
                 ("<html><head><style type=\"text/css\">" +
                  ("body { background-color: #" + this.sKolorTla + "; }" +
-                  "* { color: #" + this.sKolorCzcionki + "; font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + " px; line-height: 14px; }" +
+                  "* { color: #" + this.sKolorCzcionki + "; font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + "px; line-height: 14px; }" +
                   "a:link { color: #" + this.sKolorOdsylacza + "; }" +
                   "a:visited { color: #" + this.sKolorOdsylacza + "; }" +
                   "a:hover { color: #" + this.sKolorPodswietlenia + "; }" +
