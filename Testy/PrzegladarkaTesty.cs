@@ -2,6 +2,7 @@ extern alias psm;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -66,6 +67,13 @@ namespace Testy
 					new[] { "NazwaTextBox", "AutorTextBox", "UrlTextBox", "EmailTextBox" }.Select(s => P<TextBox>(f, s).Text));
 				Assert.StartsWith("Cząsteczka wody", P<RichTextBox>(f, "OpisRichTextBox").Text);
 				Assert.True(P<ToolStripButton>(f, "OdswiezButton").Enabled && P<ToolStripButton>(f, "ZrzutButton").Enabled);
+				// Liczby z przecinkiem dziesiętnym czytane tak samo na komputerze z kropką dziesiętną.
+				CultureInfo ciKultura = Thread.CurrentThread.CurrentCulture;
+				Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+				try { Assert.Empty(Laduj(f, Woda)); }
+				finally { Thread.CurrentThread.CurrentCulture = ciKultura; }
+				psm::fenleRex.strSchemat schemat = P<psm::fenleRex.strSchemat>(f, "_strSchemat");
+				Assert.Equal(new[] { 1f, 1.5f, -1.74f, 1.35f }, new[] { schemat.lAtom[0].fSrednica, schemat.lAtom[1].fSrednica, schemat.lUklad[1].fX, schemat.lUklad[1].fY });
 			}
 		}
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -694,14 +695,15 @@ namespace fenleRex
 										// Every child element of each <atomy> is read as an atom
 										// definition. A missing child element or an unparsable
 										// number throws and lands in the catch, so the whole load
-										// fails.
+										// fails. Numbers are read with a decimal comma on any
+										// machine, as the files are written.
 										foreach(XmlElement _XmlAtom in _XmlAtomy.ChildNodes)
 											_lAtom.Add(new strAtom
 											{
 												sID = _XmlAtom.GetAttribute("id"),
 												sNazwa = _XmlAtom["nazwa"].InnerText,
 												sSymbol = _XmlAtom["symbol"].InnerText,
-												fSrednica = float.Parse(_XmlAtom["srednica"].InnerText),
+												fSrednica = float.Parse(_XmlAtom["srednica"].InnerText, CultureInfo.GetCultureInfo("pl-PL")),
 												cKolor = ColorTranslator.FromHtml(_XmlAtom["kolor"].InnerText)
 											});
 									}
@@ -720,9 +722,9 @@ namespace fenleRex
 												_lUklad.Add(new strUklad
 												{
 													sID = _XmlWezelAtom["id"].InnerText,
-													fX = float.Parse(_XmlWezelAtom["x"].InnerText),
-													fY = float.Parse(_XmlWezelAtom["y"].InnerText),
-													fZ = float.Parse(_XmlWezelAtom["z"].InnerText)
+													fX = float.Parse(_XmlWezelAtom["x"].InnerText, CultureInfo.GetCultureInfo("pl-PL")),
+													fY = float.Parse(_XmlWezelAtom["y"].InnerText, CultureInfo.GetCultureInfo("pl-PL")),
+													fZ = float.Parse(_XmlWezelAtom["z"].InnerText, CultureInfo.GetCultureInfo("pl-PL"))
 												});
 											}
 										}
@@ -798,8 +800,7 @@ namespace fenleRex
 		void ZaladujButton_Click(object sender, EventArgs e)
 		{
 			OtworzFileDialog.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath) + "\\xml\\schematy_struktur_molekularnych";
-			OtworzFileDialog.ShowDialog();
-			if(OtworzFileDialog.FileName != string.Empty)
+			if(OtworzFileDialog.ShowDialog() == DialogResult.OK)
 				_LadujSchemat(OtworzFileDialog.FileName);
 		}
 		
@@ -1246,8 +1247,9 @@ namespace fenleRex
 			{
 				// Saves a copy of the captured frame. The capture reflects whatever was last drawn
 				// into the GL buffer.
-				Bitmap _bmpObraz = new Bitmap(_PrzechwyczObraz());
-				_bmpObraz.Save(ZapiszFileDialog.FileName, ImageFormat.Png);
+				using(Bitmap _bmpPrzechwycony = _PrzechwyczObraz())
+				using(Bitmap _bmpObraz = new Bitmap(_bmpPrzechwycony))
+					_bmpObraz.Save(ZapiszFileDialog.FileName, ImageFormat.Png);
 			}
 		}
 		

@@ -266,20 +266,21 @@ namespace fenleRex {
 
       dInkrepmentacja = 1.0f / uPrezycja;
 
-      // One step in radians, 2π / uPrezycja, is used both around the axis and from pole to pole.
-      // With uPrezycja = 8 the step is π/4, so there are 4 bands of π/4 each covering π, and 9
-      // columns around.
+      // One step in radians, 2π / uPrezycja, is used around the axis; from pole to pole the
+      // uPrezycja / 2 bands share π. With uPrezycja = 8 both steps are π/4, so there are 4 bands
+      // of π/4 each covering π, and 9 columns around.
       float fKat = (float)(2 * Math.PI * dInkrepmentacja);
+      float fKatPion = (float)(Math.PI / (uPrezycja / 2));
       float fLukRozw, fLukPion0, fLukPion1;
       Vector3 v3NormCord, v3Client;
       uint uLiczPion = 0;
 
             // Bands run from the south pole (-π/2) upward, uPrezycja / 2 of them, using integer
-            // division. With an even uPrezycja they end exactly at +π/2. With uPrezycja = 1 the
-            // loop body never runs and nothing is drawn.
+            // division, and end exactly at +π/2. With uPrezycja = 1 the loop body never runs and
+            // nothing is drawn.
             for (; uLiczPion < uPrezycja / 2; uLiczPion++) {
-        fLukPion0 = (uLiczPion * fKat) - (float)(Math.PI / 2);
-        fLukPion1 = ((uLiczPion + 1) * fKat) - (float)(Math.PI / 2);
+        fLukPion0 = (uLiczPion * fKatPion) - (float)(Math.PI / 2);
+        fLukPion1 = ((uLiczPion + 1) * fKatPion) - (float)(Math.PI / 2);
         // The colour is set before GL.Begin for every band, so the whole band is drawn in cKolor,
         // and the GL current colour stays at cKolor after the call.
         GL.Color3(cKolor);
@@ -302,9 +303,8 @@ namespace fenleRex {
                     v3Client.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
                     GL.Normal3(v3NormCord);
                     // The texture u goes from 0 to 1 around the sphere. The texture v is
-                    // 2·band/uPrezycja, which goes from 0 at the south pole to 1 at the north pole
-                    // for an even uPrezycja.
-                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, 2 * (uLiczPion + 1) * dInkrepmentacja);
+                    // band·fKatPion/π, which goes from 0 at the south pole to 1 at the north pole.
+                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, (uLiczPion + 1) * fKatPion / (float)Math.PI);
                     GL.Vertex3(v3Client);
 
                     // The upper edge of the band is emitted before the lower one in every column.
@@ -317,7 +317,7 @@ namespace fenleRex {
                     v3Client.Y = v3Srodek.Y + (fPromien * v3NormCord.Y);
                     v3Client.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
                     GL.Normal3(v3NormCord);
-                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, 2 * uLiczPion * dInkrepmentacja);
+                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, uLiczPion * fKatPion / (float)Math.PI);
                     GL.Vertex3(v3Client);
                 }
 
