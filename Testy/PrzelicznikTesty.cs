@@ -146,6 +146,13 @@ namespace Testy
 				Assert.Equal("-", Pomocnik.Pole<Label>(f, "MinusLabel").Text);
 				Assert.StartsWith("-5,5 Fahrenheit [°F] = ", Z(f));
 			});
+			// Zapamiętany indeks poza listą (w bazie ubyło jednostek) wybiera ostatnią jednostkę i przeliczanie działa.
+			Syvalor.eltetorOperacje.eltetorZapiszInt("Przelicznik jednostek", "OstatnioZ", 99);
+			ZOknem(f =>
+			{
+				Assert.Equal(4, Pomocnik.Pole<ListBox>(f, "ZListBox").SelectedIndex);
+				Assert.StartsWith("-5,5 Reaumur [°R] = ", Z(f));
+			});
 		}
 
 		[Fact]

@@ -83,18 +83,17 @@ namespace fenleRex
 
                 //pokaznie zaznaczonych ostatnio jednostek
                 if (JednostkiListBox.Items.Count > 0)
-                    JednostkiListBox.SelectedIndex = eltetorOperacje.eltetorCzytajInt("OstatniaJednostka", 0, false);
+                    JednostkiListBox.SelectedIndex = Math.Min(eltetorOperacje.eltetorCzytajInt("OstatniaJednostka", 0, false), JednostkiListBox.Items.Count - 1);
 
                 // The "Z" and "Na" lists are filled only by the category selection handler. That
                 // handler already ran when SelectedIndex was set just above, so the lists are
                 // populated here whenever a category was selected.
                 if (ZListBox.Items.Count > 0)
                 {
-                    // The saved indexes are applied without checking them against the item count.
-                    // This assumes the database still returns the same unit lists as in the
-                    // previous session.
-                    ZListBox.SelectedIndex = eltetorOperacje.eltetorCzytajInt("OstatnioZ", 0, false);
-                    NaListBox.SelectedIndex = eltetorOperacje.eltetorCzytajInt("OstatnioNa", 0, false);
+                    // A saved index past the end of a list, when the database now returns fewer
+                    // units than in the previous session, selects the last unit.
+                    ZListBox.SelectedIndex = Math.Min(eltetorOperacje.eltetorCzytajInt("OstatnioZ", 0, false), ZListBox.Items.Count - 1);
+                    NaListBox.SelectedIndex = Math.Min(eltetorOperacje.eltetorCzytajInt("OstatnioNa", 0, false), NaListBox.Items.Count - 1);
                 }
 
                 //pokaznie ostatnio przeliczanej wartosci
@@ -126,6 +125,8 @@ namespace fenleRex
             {
                 //pobranie aktualnej nazwy komponentu
                 ListBox thelb = (ListBox)sender;
+                // An empty list that gains focus is asked to draw item -1; there is nothing to draw.
+                if (e.Index < 0) return;
                 //Rysowanie tła (wypełnianie biały kolorem)
                 e.DrawBackground();
                 //Rysowanie ramki wokół aktualnie wybranego elementu
