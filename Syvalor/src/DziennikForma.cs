@@ -14,8 +14,8 @@ namespace Syvalor
 		private void DziennikForma_Load(System.Object sender, System.EventArgs e)
 		{
 			try {
-				List<string> kwerendy = new List<string>();
-				string html = eltetorOperacje.eltetorPobierzRekord("SELECT tresc FROM pomoc_dane WHERE kontekst = 'dziennik_zmian'", kwerendy);
+				List<string> lParametry = new List<string>();
+				string html = eltetorOperacje.eltetorPobierzRekord("SELECT tresc FROM pomoc_dane WHERE kontekst = 'dziennik_zmian'", lParametry);
 				DziennikWebBrowser.DocumentText = html;
 
 			} catch (Exception ex) {

@@ -83,7 +83,7 @@ namespace Syvalor
 										// The interface is matched by name, ignoring case. The
 										// check runs for the first matching type only, so a file
 										// with two such types is listed once.
-										if ((interfejs) != null) { _SprawdzPoprawnoscModulu(sPliki[i]); break; }
+										if (interfejs != null) { _SprawdzPoprawnoscModulu(sPliki[i]); break; }
 									}
 								}
 							}
@@ -97,28 +97,28 @@ namespace Syvalor
 		private void _SprawdzPoprawnoscModulu(string sNazwaPliku)
 		{
 			//Sprawdzam poprawność wywolania modułu//
-			bool I = true;
+			bool bPoprawny = true;
 
 			// Any of the six values equal to "-1" rejects the module, but all six calls still run.
 			string NazwaModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorNazwaModulu", sNazwaPliku);
-			if (NazwaModulu == @"-1") I = false;
+			if (NazwaModulu == @"-1") bPoprawny = false;
 
 			string WersjaModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorWersjaModulu", sNazwaPliku);
-			if (WersjaModulu == @"-1") I = false;
+			if (WersjaModulu == @"-1") bPoprawny = false;
 
 			string AutorModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorAutorModulu", sNazwaPliku);
-			if (AutorModulu == @"-1") I = false;
+			if (AutorModulu == @"-1") bPoprawny = false;
 
 			string OpisModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorOpisModulu", sNazwaPliku);
-			if (OpisModulu == @"-1") I = false;
+			if (OpisModulu == @"-1") bPoprawny = false;
 
 			string AdresModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorAdresModulu", sNazwaPliku);
-			if (AdresModulu == @"-1") I = false;
+			if (AdresModulu == @"-1") bPoprawny = false;
 
 			string GrupaModulu = eltetorMetody.WywolajMetode("fenleRex.eltetorInformacje", "eltetorGrupaModulu", sNazwaPliku);
-			if (GrupaModulu == @"-1") I = false;
+			if (GrupaModulu == @"-1") bPoprawny = false;
 
-			if (I)
+			if (bPoprawny)
 			{
 				//Zliczanie modułów//
 				if (_bPierwszeUruchomienie) StatusLabel.Text = NazwaModulu;

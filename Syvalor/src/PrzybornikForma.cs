@@ -29,7 +29,7 @@ namespace Syvalor
         /// Kept parallel to NarzedziaListBox.Items: entry i of this list describes row i of the
         /// list box, so every add, remove or move must touch both at the same index.
         /// </summary>
-        private List<strPrzybornik> _lPrzybornik = new System.Collections.Generic.List<strPrzybornik>();
+        private List<strPrzybornik> _lPrzybornik = new List<strPrzybornik>();
         /// <summary>
         /// Display text for separator rows; rows are told apart from programs by comparing against
         /// this exact string, so a program with this name would be drawn and edited as a separator.
@@ -71,18 +71,18 @@ namespace Syvalor
                 // The selected row keeps the system highlight from DrawBackground; other rows get
                 // their own fill, beige for separators and light yellow for programs.
                 if ((e.State & DrawItemState.Selected) != 0)
-                    e.Graphics.DrawString(this.NarzedziaListBox.Items[e.Index].ToString(), new Font("Tahoma", 8f), new SolidBrush(SystemColors.HighlightText), (RectangleF)e.Bounds);
+                    e.Graphics.DrawString(this.NarzedziaListBox.Items[e.Index].ToString(), new Font("Tahoma", 8f), new SolidBrush(SystemColors.HighlightText), e.Bounds);
                 else
                 {
 
                     if (this.NarzedziaListBox.Items.Count != 0)
                     {
                         if (this.NarzedziaListBox.Items[e.Index].ToString() == this._sSeparator)
-                            e.Graphics.FillRectangle((Brush)new SolidBrush(Color.Beige), e.Bounds);
+                            e.Graphics.FillRectangle(new SolidBrush(Color.Beige), e.Bounds);
                         else
-                            e.Graphics.FillRectangle((Brush)new SolidBrush(Color.LightYellow), e.Bounds);
+                            e.Graphics.FillRectangle(new SolidBrush(Color.LightYellow), e.Bounds);
 
-                        e.Graphics.DrawString(this.NarzedziaListBox.Items[e.Index].ToString(), new Font("Tahoma", 8f), (Brush)new SolidBrush(SystemColors.WindowText), (RectangleF)e.Bounds);
+                        e.Graphics.DrawString(this.NarzedziaListBox.Items[e.Index].ToString(), new Font("Tahoma", 8f), new SolidBrush(SystemColors.WindowText), e.Bounds);
                     }
                 }
             }
@@ -101,7 +101,7 @@ namespace Syvalor
         private void SeparatorButton_Click(object sender, EventArgs e)
         {
             this._Aktualizuj();
-            this.NarzedziaListBox.Items.Add((object)this._sSeparator);
+            this.NarzedziaListBox.Items.Add(this._sSeparator);
             this.NazwaTextBox.Text = string.Empty;
             this.NazwaTextBox.Enabled = false;
             this.PrzegladajButton.Enabled = false;
@@ -110,8 +110,8 @@ namespace Syvalor
             this.SciezkaTextBox.Text = string.Empty;
             // The new entry's position is the index of the row just appended, keeping both lists
             // aligned.
-            strPrzybornik f = new strPrzybornik(this.NarzedziaListBox.Items.Count - 1, "-", "", "");
-            this._lPrzybornik.Add(f);
+            strPrzybornik strPozycja = new strPrzybornik(this.NarzedziaListBox.Items.Count - 1, "-", "", "");
+            this._lPrzybornik.Add(strPozycja);
         }
 
         private void DodajProgramButton_Click(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace Syvalor
             this.OtworzDialog.FileName = string.Empty;
             this.OtworzDialog.ShowDialog();
             // An empty file name means the dialog was cancelled, so nothing is added.
-            if (!(this.OtworzDialog.FileName != ""))
+            if (this.OtworzDialog.FileName == "")
                 return;
             this.NarzedziaListBox.Items.Add(Path.GetFileNameWithoutExtension(this.OtworzDialog.FileName));
             this.NarzedziaListBox.SelectedIndex = this.NarzedziaListBox.Items.Count - 1;
@@ -135,8 +135,8 @@ namespace Syvalor
             this.SciezkaTextBox.Enabled = true;
             this.SciezkaTextBox.Text = string.Empty;
             this.SciezkaTextBox.Text = this.OtworzDialog.FileName;
-            strPrzybornik f = new strPrzybornik(this.NarzedziaListBox.Items.Count - 1, this.NazwaTextBox.Text, this.SciezkaTextBox.Text, "");
-            this._lPrzybornik.Add(f);
+            strPrzybornik strPozycja = new strPrzybornik(this.NarzedziaListBox.Items.Count - 1, this.NazwaTextBox.Text, this.SciezkaTextBox.Text, "");
+            this._lPrzybornik.Add(strPozycja);
         }
 
         private void UsunButton_Click(object sender, EventArgs e)
@@ -193,9 +193,9 @@ namespace Syvalor
             // The backing entry is swapped at the same indices as the row so the two lists stay
             // aligned; its stored position field is not changed here and is replaced by the order
             // when saving.
-            strPrzybornik strPrzybornik = this._lPrzybornik[selectedIndex];
+            strPrzybornik strPozycja = this._lPrzybornik[selectedIndex];
             this._lPrzybornik.RemoveAt(selectedIndex);
-            this._lPrzybornik.Insert(selectedIndex - 1, strPrzybornik);
+            this._lPrzybornik.Insert(selectedIndex - 1, strPozycja);
         }
 
         private void NizejButton_Click(object sender, EventArgs e)
@@ -209,16 +209,16 @@ namespace Syvalor
             this.NarzedziaListBox.Items.RemoveAt(selectedIndex);
             this.NarzedziaListBox.Items.Insert(selectedIndex + 1, selectedItem);
             this.NarzedziaListBox.SelectedIndex = selectedIndex + 1;
-            strPrzybornik strPrzybornik = this._lPrzybornik[selectedIndex];
+            strPrzybornik strPozycja = this._lPrzybornik[selectedIndex];
             this._lPrzybornik.RemoveAt(selectedIndex);
-            this._lPrzybornik.Insert(selectedIndex + 1, strPrzybornik);
+            this._lPrzybornik.Insert(selectedIndex + 1, strPozycja);
         }
 
         private void PrzegladajButton_Click(object sender, EventArgs e)
         {
             this.OtworzDialog.FileName = string.Empty;
             this.OtworzDialog.ShowDialog();
-            if (!(this.OtworzDialog.FileName != string.Empty))
+            if (this.OtworzDialog.FileName == string.Empty)
                 return;
             this.SciezkaTextBox.Text = this.OtworzDialog.FileName;
             // Marks the selected row as edited so the new path is committed by the next
@@ -270,13 +270,13 @@ namespace Syvalor
             // kept, as removing and inserting the row may move it.
             int iZaznaczony = this.NarzedziaListBox.SelectedIndex;
             this._lPrzybornik.RemoveAt(this._iEdytowany);
-            strPrzybornik e = new strPrzybornik(this._iEdytowany, this.NazwaTextBox.Text, this.SciezkaTextBox.Text, this.ParametrTextBox.Text);
-            this._lPrzybornik.Insert(this._iEdytowany, e);
+            strPrzybornik strPozycja = new strPrzybornik(this._iEdytowany, this.NazwaTextBox.Text, this.SciezkaTextBox.Text, this.ParametrTextBox.Text);
+            this._lPrzybornik.Insert(this._iEdytowany, strPozycja);
             this.NarzedziaListBox.Items.RemoveAt(this._iEdytowany);
             if (this.NazwaTextBox.Enabled)
-                this.NarzedziaListBox.Items.Insert(this._iEdytowany, (object)this.NazwaTextBox.Text);
+                this.NarzedziaListBox.Items.Insert(this._iEdytowany, this.NazwaTextBox.Text);
             else
-                this.NarzedziaListBox.Items.Insert(this._iEdytowany, (object)this._sSeparator);
+                this.NarzedziaListBox.Items.Insert(this._iEdytowany, this._sSeparator);
             this.NarzedziaListBox.SelectedIndex = iZaznaczony;
             this._iEdytowany = -1;
         }

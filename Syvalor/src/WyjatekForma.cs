@@ -44,7 +44,7 @@ namespace Syvalor {
 			}
 
 			InitializeComponent();
-			OpcjeToolStrip.Renderer = (ToolStripRenderer)(new MojRenderer());
+			OpcjeToolStrip.Renderer = new MojRenderer();
 			// Only the message is shown; the full stack trace goes to the log and the report.
 			RichTextBox.Text = appException.Message;
 			this.Focus();

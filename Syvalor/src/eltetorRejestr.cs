@@ -4,7 +4,6 @@ namespace Syvalor
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Syvalor;
 
     /// <summary>
     /// Reads and writes per-user settings under HKEY_CURRENT_USER, below the application root key
@@ -17,14 +16,13 @@ namespace Syvalor
         {
             // The key created here is never returned or closed. The method only ensures the path
             // exists, and a failure is shown to the user rather than thrown.
-            RegistryKey registryKey = rTyp;
             try
             {
-                registryKey = registryKey.CreateSubKey(sNazwaKlucza);
+                rTyp.CreateSubKey(sNazwaKlucza);
             }
-            catch (Exception exception)
+            catch (Exception eWyjatek)
             {
-                eltetorMetody.PokazWyjatek(exception);
+                eltetorMetody.PokazWyjatek(eWyjatek);
             }
         }
 
@@ -37,9 +35,9 @@ namespace Syvalor
             RegistryKey key = rTyp.OpenSubKey(sSciezka, true);
             if (key != null)
             {
-                foreach (string str in key.GetValueNames())
+                foreach (string sNazwa in key.GetValueNames())
                 {
-                    key.DeleteValue(str);
+                    key.DeleteValue(sNazwa);
                 }
                 key.Close();
             }
@@ -59,9 +57,9 @@ namespace Syvalor
                 key.Close();
                 if (valueNames != null)
                 {
-                    foreach (string str in valueNames)
+                    foreach (string sNazwa in valueNames)
                     {
-                        list.Add(CzytajString(rTyp, sSciezka, str, "", false));
+                        list.Add(CzytajString(rTyp, sSciezka, sNazwa, "", false));
                     }
                 }
             }
@@ -90,14 +88,14 @@ namespace Syvalor
             key.Close();
             // The cast assumes the stored value is a DWORD. A value of another kind fails the
             // cast.
-            int num = (int) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iDomyslnaWartosc);
+            int iWartosc = (int) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iDomyslnaWartosc);
             // A stored value equal to the default is rewritten as well. The rewrite changes
             // nothing but also fixes the value kind to DWORD.
-            if ((num == iDomyslnaWartosc) && bUtworz)
+            if ((iWartosc == iDomyslnaWartosc) && bUtworz)
             {
                 Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, iDomyslnaWartosc, RegistryValueKind.DWord);
             }
-            return num;
+            return iWartosc;
         }
 
         /// <summary>
@@ -117,12 +115,12 @@ namespace Syvalor
                 return sDomyslnaWartosc;
             }
             key.Close();
-            string str = (string) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sDomyslnaWartosc);
-            if ((str == sDomyslnaWartosc) && bUtworz)
+            string sWartosc = (string) Registry.GetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sDomyslnaWartosc);
+            if ((sWartosc == sDomyslnaWartosc) && bUtworz)
             {
                 Registry.SetValue(rTyp.ToString() + @"\" + sKlucz, sNazwa, sDomyslnaWartosc, RegistryValueKind.String);
             }
-            return str;
+            return sWartosc;
         }
 
         /// <summary>
@@ -164,14 +162,14 @@ namespace Syvalor
                 key.Close();
                 // The field order here must match the order used in eltetorZapiszSchemat and
                 // eltetorWczytajSchemat, or no scheme will ever match.
-                string str = strDokument.sCzcionka + "|" + strDokument.sRozmiar + "|" + strDokument.sKolorTla + "|" + strDokument.sKolorCzcionki + "|" + strDokument.sKolorOdsylacza + "|" + strDokument.sKolorPodswietlenia;
+                string sWartosc = strDokument.sCzcionka + "|" + strDokument.sRozmiar + "|" + strDokument.sKolorTla + "|" + strDokument.sKolorCzcionki + "|" + strDokument.sKolorOdsylacza + "|" + strDokument.sKolorPodswietlenia;
                 if (valueNames != null)
                 {
-                    foreach (string str2 in valueNames)
+                    foreach (string sNazwa in valueNames)
                     {
-                        if (CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SchematySzablonow", str2, "", false) == str)
+                        if (CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SchematySzablonow", sNazwa, "", false) == sWartosc)
                         {
-                            return str2;
+                            return sNazwa;
                         }
                     }
                 }
@@ -189,9 +187,9 @@ namespace Syvalor
                 key.Close();
                 if (valueNames != null)
                 {
-                    foreach (string str in valueNames)
+                    foreach (string sNazwa in valueNames)
                     {
-                        list.Add(str);
+                        list.Add(sNazwa);
                     }
                 }
             }
@@ -223,13 +221,13 @@ namespace Syvalor
         public static strPodglad eltetorWczytajSchemat(string sNazwa)
         {
             strPodglad podglad = new strPodglad();
-            string[] strArray = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SchematySzablonow", sNazwa, "Tahoma|11|FFFFFF|000000|008080|D2691E", false).Split(new char[] { '|' });
-            podglad.sCzcionka = strArray[0];
-            podglad.sRozmiar = strArray[1];
-            podglad.sKolorTla = strArray[2];
-            podglad.sKolorCzcionki = strArray[3];
-            podglad.sKolorOdsylacza = strArray[4];
-            podglad.sKolorPodswietlenia = strArray[5];
+            string[] saPola = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SchematySzablonow", sNazwa, "Tahoma|11|FFFFFF|000000|008080|D2691E", false).Split(new char[] { '|' });
+            podglad.sCzcionka = saPola[0];
+            podglad.sRozmiar = saPola[1];
+            podglad.sKolorTla = saPola[2];
+            podglad.sKolorCzcionki = saPola[3];
+            podglad.sKolorOdsylacza = saPola[4];
+            podglad.sKolorPodswietlenia = saPola[5];
             return podglad;
         }
 
@@ -240,39 +238,39 @@ namespace Syvalor
         /// </summary>
         public static void eltetorZapiszSzablon(Form frmOkno, strPodglad strDokument)
         {
-            string str = frmOkno.Text;
+            string sTytul = frmOkno.Text;
             // A '[' at position 0 is left alone, because the test is "> 0". Without a ']' after
             // the '[', the Remove call gets a negative count and throws.
-            if (str.IndexOf('[') > 0)
+            if (sTytul.IndexOf('[') > 0)
             {
-                str = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
-                if (str[str.Length - 1] == ' ')
+                sTytul = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
+                if (sTytul[sTytul.Length - 1] == ' ')
                 {
-                    str = str.Remove(str.Length - 1, 1);
+                    sTytul = sTytul.Remove(sTytul.Length - 1, 1);
                 }
             }
-            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + str), strDokument.sCzcionka + "|" + strDokument.sRozmiar + "|" + strDokument.sKolorTla + "|" + strDokument.sKolorCzcionki + "|" + strDokument.sKolorOdsylacza + "|" + strDokument.sKolorPodswietlenia);
+            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + sTytul), strDokument.sCzcionka + "|" + strDokument.sRozmiar + "|" + strDokument.sKolorTla + "|" + strDokument.sKolorCzcionki + "|" + strDokument.sKolorOdsylacza + "|" + strDokument.sKolorPodswietlenia);
         }
 
         public static strPodglad eltetorWczytajSzablon(Form frmOkno)
         {
-            string str = frmOkno.Text;
-            if (str.IndexOf('[') > 0)
+            string sTytul = frmOkno.Text;
+            if (sTytul.IndexOf('[') > 0)
             {
-                str = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
-                if (str[str.Length - 1] == ' ')
+                sTytul = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
+                if (sTytul[sTytul.Length - 1] == ' ')
                 {
-                    str = str.Remove(str.Length - 1, 1);
+                    sTytul = sTytul.Remove(sTytul.Length - 1, 1);
                 }
             }
             strPodglad podglad = new strPodglad();
-            string[] strArray = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + str), "Tahoma|11|FFFFFF|000000|008080|D2691E", false).Split(new char[] { '|' });
-            podglad.sCzcionka = strArray[0];
-            podglad.sRozmiar = strArray[1];
-            podglad.sKolorTla = strArray[2];
-            podglad.sKolorCzcionki = strArray[3];
-            podglad.sKolorOdsylacza = strArray[4];
-            podglad.sKolorPodswietlenia = strArray[5];
+            string[] saPola = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + sTytul), "Tahoma|11|FFFFFF|000000|008080|D2691E", false).Split(new char[] { '|' });
+            podglad.sCzcionka = saPola[0];
+            podglad.sRozmiar = saPola[1];
+            podglad.sKolorTla = saPola[2];
+            podglad.sKolorCzcionki = saPola[3];
+            podglad.sKolorOdsylacza = saPola[4];
+            podglad.sKolorPodswietlenia = saPola[5];
             return podglad;
         }
 
@@ -281,16 +279,16 @@ namespace Syvalor
         /// </summary>
         public static string eltetorZaladujSzablon(Form frmOkno)
         {
-            string str = frmOkno.Text;
-            if (str.IndexOf('[') > 0)
+            string sTytul = frmOkno.Text;
+            if (sTytul.IndexOf('[') > 0)
             {
-                str = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
-                if (str[str.Length - 1] == ' ')
+                sTytul = frmOkno.Text.Remove(frmOkno.Text.IndexOf('['), (frmOkno.Text.IndexOf(']') - frmOkno.Text.IndexOf('[')) + 1);
+                if (sTytul[sTytul.Length - 1] == ' ')
                 {
-                    str = str.Remove(str.Length - 1, 1);
+                    sTytul = sTytul.Remove(sTytul.Length - 1, 1);
                 }
             }
-            return CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + str), "Tahoma|11|FFFFFF|000000|008080|D2691E", false);
+            return CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\SzablonyDokumentow", eltetorMetody.MD5(frmOkno.Name + sTytul), "Tahoma|11|FFFFFF|000000|008080|D2691E", false);
         }
 
         /// <summary>
@@ -298,16 +296,16 @@ namespace Syvalor
         /// </summary>
         public static void eltetorZapiszPolozenieOkna(Form fOkno)
         {
-            string str = fOkno.Text;
-            if (str.IndexOf('[') > 0)
+            string sTytul = fOkno.Text;
+            if (sTytul.IndexOf('[') > 0)
             {
-                str = fOkno.Text.Remove(fOkno.Text.IndexOf('['), (fOkno.Text.IndexOf(']') - fOkno.Text.IndexOf('[')) + 1);
-                if (str[str.Length - 1] == ' ')
+                sTytul = fOkno.Text.Remove(fOkno.Text.IndexOf('['), (fOkno.Text.IndexOf(']') - fOkno.Text.IndexOf('[')) + 1);
+                if (sTytul[sTytul.Length - 1] == ' ')
                 {
-                    str = str.Remove(str.Length - 1, 1);
+                    sTytul = sTytul.Remove(sTytul.Length - 1, 1);
                 }
             }
-            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\PolozenieOkien", eltetorMetody.MD5(fOkno.Name + str), fOkno.Left.ToString() + "|" + fOkno.Top.ToString() + "|" + fOkno.Width.ToString() + "|" + fOkno.Height.ToString());
+            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\PolozenieOkien", eltetorMetody.MD5(fOkno.Name + sTytul), fOkno.Left.ToString() + "|" + fOkno.Top.ToString() + "|" + fOkno.Width.ToString() + "|" + fOkno.Height.ToString());
         }
 
         /// <summary>
@@ -328,17 +326,17 @@ namespace Syvalor
                         sTytul = sTytul.Remove(sTytul.Length - 1, 1);
                     }
                 }
-                string str = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\PolozenieOkien", eltetorMetody.MD5(fOkno.Name + sTytul), "", false);
-                if (str != "")
+                string sPolozenie = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\PolozenieOkien", eltetorMetody.MD5(fOkno.Name + sTytul), "", false);
+                if (sPolozenie != "")
                 {
                     // StartPosition must be Manual, otherwise Windows Forms overrides Left and Top
                     // when the form is shown.
                     fOkno.StartPosition = FormStartPosition.Manual;
-                    string[] strArray = str.Split(new char[] { '|' });
-                    fOkno.Left = Convert.ToInt32(strArray.GetValue(0));
-                    fOkno.Top = Convert.ToInt32(strArray.GetValue(1));
-                    fOkno.Width = Convert.ToInt32(strArray.GetValue(2));
-                    fOkno.Height = Convert.ToInt32(strArray.GetValue(3));
+                    string[] saPola = sPolozenie.Split(new char[] { '|' });
+                    fOkno.Left = Convert.ToInt32(saPola[0]);
+                    fOkno.Top = Convert.ToInt32(saPola[1]);
+                    fOkno.Width = Convert.ToInt32(saPola[2]);
+                    fOkno.Height = Convert.ToInt32(saPola[3]);
                 }
             }
             else
@@ -362,16 +360,16 @@ namespace Syvalor
                 key.Close();
                 if (valueNames != null)
                 {
-                    foreach (string str in valueNames)
+                    foreach (string sPozycja in valueNames)
                     {
                         strPrzybornik item = new strPrzybornik();
-                        string[] strArray = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\Przybornik", str, "-", false).Split(new char[] { '|' });
-                        item.iPozycja = Convert.ToInt32(str);
-                        if (strArray.GetValue(0).ToString() != "-")
+                        string[] saPola = CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\Przybornik", sPozycja, "-", false).Split(new char[] { '|' });
+                        item.iPozycja = Convert.ToInt32(sPozycja);
+                        if (saPola[0] != "-")
                         {
-                            item.sNazwa = (string) strArray.GetValue(0);
-                            item.sPolozenie = (string) strArray.GetValue(1);
-                            item.sParametr = (string) strArray.GetValue(2);
+                            item.sNazwa = saPola[0];
+                            item.sPolozenie = saPola[1];
+                            item.sParametr = saPola[2];
                         }
                         else
                         {
@@ -408,9 +406,9 @@ namespace Syvalor
             RegistryKey key = Registry.CurrentUser.OpenSubKey(eltetorParametry.RegistryKey + @"\Przybornik", true);
             if (key != null)
             {
-                foreach (string str in key.GetValueNames())
+                foreach (string sNazwa in key.GetValueNames())
                 {
-                    key.DeleteValue(str);
+                    key.DeleteValue(sNazwa);
                 }
                 key.Close();
             }
@@ -449,48 +447,48 @@ namespace Syvalor
         /// </summary>
         public static void eltetorZapiszIntModulu(string sModul, string sNazwa, int iWartosc)
         {
-            string str = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
-            string str2 = "";
+            string sNazwaWartosci = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
+            string sPodklucz = "";
             if (sNazwa.LastIndexOf(@"\") >= 0)
             {
-                str2 = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
+                sPodklucz = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
             }
             // The doubled backslashes are kept in the path as written. The helpers in
             // eltetorWyczyscKluczModulu and eltetorWczytajWartosciKluczaModulu use single ones.
-            ZapiszInt(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + str2, str, iWartosc);
+            ZapiszInt(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + sPodklucz, sNazwaWartosci, iWartosc);
         }
 
         public static void eltetorZapiszStringModulu(string sModul, string sNazwa, string sWartosc)
         {
-            string str = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
-            string str2 = "";
+            string sNazwaWartosci = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
+            string sPodklucz = "";
             if (sNazwa.LastIndexOf(@"\") >= 0)
             {
-                str2 = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
+                sPodklucz = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
             }
-            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + str2, str, sWartosc);
+            ZapiszString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + sPodklucz, sNazwaWartosci, sWartosc);
         }
 
         public static int eltetorCzytajIntModulu(string sModul, string sNazwa, int iDomyslnaWartosc, bool bUtworz)
         {
-            string str = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
-            string str2 = "";
+            string sNazwaWartosci = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
+            string sPodklucz = "";
             if (sNazwa.LastIndexOf(@"\") >= 0)
             {
-                str2 = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
+                sPodklucz = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
             }
-            return CzytajInt(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + str2, str, iDomyslnaWartosc, bUtworz);
+            return CzytajInt(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + sPodklucz, sNazwaWartosci, iDomyslnaWartosc, bUtworz);
         }
 
         public static string eltetorCzytajStringModulu(string sModul, string sNazwa, string sDomyslnaWartosc, bool bUtworz)
         {
-            string str = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
-            string str2 = "";
+            string sNazwaWartosci = sNazwa.Substring(sNazwa.LastIndexOf(@"\") + 1, (sNazwa.Length - sNazwa.LastIndexOf(@"\")) - 1);
+            string sPodklucz = "";
             if (sNazwa.LastIndexOf(@"\") >= 0)
             {
-                str2 = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
+                sPodklucz = @"\" + sNazwa.Substring(0, sNazwa.LastIndexOf(@"\"));
             }
-            return CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + str2, str, sDomyslnaWartosc, bUtworz);
+            return CzytajString(Registry.CurrentUser, eltetorParametry.RegistryKey + @"\\Moduly\\" + sModul + sPodklucz, sNazwaWartosci, sDomyslnaWartosc, bUtworz);
         }
 
         public static void eltetorWyczyscKluczModulu(string sModul, string sSciezka)
