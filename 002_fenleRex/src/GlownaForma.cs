@@ -111,9 +111,7 @@ namespace fenleRex
 			{
 				InitializeComponent();
 				
-				Assembly _Assembly = Assembly.GetExecutingAssembly();
-				Stream _Stream = _Assembly.GetManifestResourceStream("przegladarka_struktur_molekularnych.Resources.opengl_logo.jpg");
-				_bmpTapeta = new Bitmap(_Stream);
+				_bmpTapeta = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("przegladarka_struktur_molekularnych.Resources.opengl_logo.jpg"));
 				
 				SrodkowyPanel.BackgroundImage = _bmpTapeta;
 				MenuToolStrip.Renderer = new MojRenderer();
@@ -437,16 +435,16 @@ namespace fenleRex
 		
 		void _OtworzAdres(object sender, EventArgs e)
 		{
-			TextBox _TextBox = (TextBox)sender;
+			TextBox _tbAdres = (TextBox)sender;
 			
 			// Any text containing '@' is opened as a mailto link. Otherwise it is treated as a web
 			// address.
-			if(!(_TextBox.Text.IndexOf('@')== -1))
-				Process.Start("mailto:" + _TextBox.Text);
+			if(_tbAdres.Text.IndexOf('@') != -1)
+				Process.Start("mailto:" + _tbAdres.Text);
 			else
 			{
 				Uri _Adres;
-				if(_AdresInternetowy(_TextBox.Text, out _Adres) || _AdresInternetowy("http://" + _TextBox.Text, out _Adres))
+				if(_AdresInternetowy(_tbAdres.Text, out _Adres) || _AdresInternetowy("http://" + _tbAdres.Text, out _Adres))
 					Process.Start(_Adres.AbsoluteUri);
 			}
 		}
@@ -773,11 +771,11 @@ namespace fenleRex
 					StatusLabel.Text = "Liczba atomów: " + _iAtomy.ToString() + " =";
 					
 					List<string> _lListaAtomy = new List<string>();
-					foreach(strUklad _str1 in _strSchemat.lUklad)
-						_lListaAtomy.Add(_str1.sID);
+					foreach(strUklad _strUklad in _strSchemat.lUklad)
+						_lListaAtomy.Add(_strUklad.sID);
 					
-					foreach(strAtom _str2 in _strSchemat.lAtom)
-						StatusLabel.Text = StatusLabel.Text + " " + _str2.sSymbol + ": " + _lListaAtomy.FindAll(x => x == _str2.sID).Count.ToString();
+					foreach(strAtom _strAtom in _strSchemat.lAtom)
+						StatusLabel.Text = StatusLabel.Text + " " + _strAtom.sSymbol + ": " + _lListaAtomy.FindAll(x => x == _strAtom.sID).Count.ToString();
 					
 					_AktualizujInformacje();
 					
@@ -1192,7 +1190,7 @@ namespace fenleRex
 			_OdswiezWidok();
 		}
 		
-		void DetaleBox_ValueChanged(object sender, EventArgs e)
+		void UstawienieWidoku_Changed(object sender, EventArgs e)
 		{
 			_Render();
 		}
@@ -1546,7 +1544,7 @@ namespace fenleRex
 			this.ToolTip.SetToolTip(this.BlendingCheckBox, "Włącza przezroczystość alfa [F9]");
 			this.BlendingCheckBox.UseVisualStyleBackColor = true;
 			this.BlendingCheckBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.BlendingCheckBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.BlendingCheckBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa8GroupBox
 			// 
@@ -1558,7 +1556,7 @@ namespace fenleRex
 			this.Lampa8GroupBox.Text = "&8";
 			this.Lampa8GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa8GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa8GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa8GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa7GroupBox
 			// 
@@ -1570,7 +1568,7 @@ namespace fenleRex
 			this.Lampa7GroupBox.Text = "&7";
 			this.Lampa7GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa7GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa7GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa7GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa4GroupBox
 			// 
@@ -1582,7 +1580,7 @@ namespace fenleRex
 			this.Lampa4GroupBox.Text = "&4";
 			this.Lampa4GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa4GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa4GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa4GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa3GroupBox
 			// 
@@ -1594,7 +1592,7 @@ namespace fenleRex
 			this.Lampa3GroupBox.Text = "&3";
 			this.Lampa3GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa3GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa3GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa3GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// SwiatloCheckBox
 			// 
@@ -1609,7 +1607,7 @@ namespace fenleRex
 			this.ToolTip.SetToolTip(this.SwiatloCheckBox, "Włącza oświetlenie sceny [F8]");
 			this.SwiatloCheckBox.UseVisualStyleBackColor = true;
 			this.SwiatloCheckBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.SwiatloCheckBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.SwiatloCheckBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa6GroupBox
 			// 
@@ -1621,7 +1619,7 @@ namespace fenleRex
 			this.Lampa6GroupBox.Text = "&6";
 			this.Lampa6GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa6GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa6GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa6GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa5GroupBox
 			// 
@@ -1633,7 +1631,7 @@ namespace fenleRex
 			this.Lampa5GroupBox.Text = "&5";
 			this.Lampa5GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa5GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa5GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa5GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa2GroupBox
 			// 
@@ -1645,7 +1643,7 @@ namespace fenleRex
 			this.Lampa2GroupBox.Text = "&2";
 			this.Lampa2GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa2GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa2GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa2GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// Lampa1GroupBox
 			// 
@@ -1659,7 +1657,7 @@ namespace fenleRex
 			this.Lampa1GroupBox.Text = "&1";
 			this.Lampa1GroupBox.UseVisualStyleBackColor = true;
 			this.Lampa1GroupBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.Lampa1GroupBox.CheckedChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.Lampa1GroupBox.CheckedChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// ZoomGroupBox
 			// 
@@ -1703,7 +1701,7 @@ namespace fenleRex
 			this.ToolTip.SetToolTip(this.ZoomScrollBar, "Zwiększa lub zmniejsza widok [+/-]");
 			this.ZoomScrollBar.Value = 8;
 			this.ZoomScrollBar.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Form_PreviewKeyDown);
-			this.ZoomScrollBar.ValueChanged += new EventHandler(this.DetaleBox_ValueChanged);
+			this.ZoomScrollBar.ValueChanged += new EventHandler(this.UstawienieWidoku_Changed);
 			// 
 			// OrbitaGroupBox
 			// 

@@ -262,17 +262,17 @@ namespace fenleRex {
       if (uPrezycja == 0)
         throw new DivideByZeroException("Precyzja wymaga wartości 8 lub wyższej.");
 
-      float dInkrepmentacja;
+      float fInkrementacja;
 
-      dInkrepmentacja = 1.0f / uPrezycja;
+      fInkrementacja = 1.0f / uPrezycja;
 
       // One step in radians, 2π / uPrezycja, is used around the axis; from pole to pole the
       // uPrezycja / 2 bands share π. With uPrezycja = 8 both steps are π/4, so there are 4 bands
       // of π/4 each covering π, and 9 columns around.
-      float fKat = (float)(2 * Math.PI * dInkrepmentacja);
+      float fKat = (float)(2 * Math.PI * fInkrementacja);
       float fKatPion = (float)(Math.PI / (uPrezycja / 2));
       float fLukRozw, fLukPion0, fLukPion1;
-      Vector3 v3NormCord, v3Client;
+      Vector3 v3NormCord, v3Wierzcholek;
       uint uLiczPion = 0;
 
             // Bands run from the south pole (-π/2) upward, uPrezycja / 2 of them, using integer
@@ -298,14 +298,14 @@ namespace fenleRex {
                     v3NormCord.X = (float)(Math.Cos(fLukPion1) * Math.Cos(fLukRozw));
                     v3NormCord.Y = (float)(Math.Sin(fLukPion1));
                     v3NormCord.Z = (float)(Math.Cos(fLukPion1) * Math.Sin(fLukRozw));
-                    v3Client.X = v3Srodek.X + (fPromien * v3NormCord.X);
-                    v3Client.Y = v3Srodek.Y + (fPromien * v3NormCord.Y);
-                    v3Client.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
+                    v3Wierzcholek.X = v3Srodek.X + (fPromien * v3NormCord.X);
+                    v3Wierzcholek.Y = v3Srodek.Y + (fPromien * v3NormCord.Y);
+                    v3Wierzcholek.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
                     GL.Normal3(v3NormCord);
                     // The texture u goes from 0 to 1 around the sphere. The texture v is
                     // band·fKatPion/π, which goes from 0 at the south pole to 1 at the north pole.
-                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, (uLiczPion + 1) * fKatPion / (float)Math.PI);
-                    GL.Vertex3(v3Client);
+                    GL.TexCoord2(uLiczPoziom * fInkrementacja, (uLiczPion + 1) * fKatPion / (float)Math.PI);
+                    GL.Vertex3(v3Wierzcholek);
 
                     // The upper edge of the band is emitted before the lower one in every column.
                     // The strip alternates between the two edges, and swapping them would reverse
@@ -313,12 +313,12 @@ namespace fenleRex {
                     v3NormCord.X = (float)(Math.Cos(fLukPion0) * Math.Cos(fLukRozw));
                     v3NormCord.Y = (float)(Math.Sin(fLukPion0));
                     v3NormCord.Z = (float)(Math.Cos(fLukPion0) * Math.Sin(fLukRozw));
-                    v3Client.X = v3Srodek.X + (fPromien * v3NormCord.X);
-                    v3Client.Y = v3Srodek.Y + (fPromien * v3NormCord.Y);
-                    v3Client.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
+                    v3Wierzcholek.X = v3Srodek.X + (fPromien * v3NormCord.X);
+                    v3Wierzcholek.Y = v3Srodek.Y + (fPromien * v3NormCord.Y);
+                    v3Wierzcholek.Z = v3Srodek.Z + (fPromien * v3NormCord.Z);
                     GL.Normal3(v3NormCord);
-                    GL.TexCoord2(uLiczPoziom * dInkrepmentacja, uLiczPion * fKatPion / (float)Math.PI);
-                    GL.Vertex3(v3Client);
+                    GL.TexCoord2(uLiczPoziom * fInkrementacja, uLiczPion * fKatPion / (float)Math.PI);
+                    GL.Vertex3(v3Wierzcholek);
                 }
 
                 // Each band is its own strip and is closed here, so GL.Begin and GL.End stay
