@@ -310,13 +310,13 @@ namespace fenleRex
                 eltetorOperacje.eltetorZapiszInt("OstatniaJednostka", JednostkiListBox.SelectedIndex);
                 eltetorOperacje.eltetorZapiszInt("OstatnioZ", ZListBox.SelectedIndex);
                 eltetorOperacje.eltetorZapiszInt("OstatnioNa", NaListBox.SelectedIndex);
-                string sLabel = string.Empty;
+                string sZnak = string.Empty;
                 if (MinusLabel.Text == "-")
-                    sLabel = "-";
+                    sZnak = "-";
                 // An empty box is saved as "1", so the next session never starts from an empty
                 // value.
                 if (LiczbaTextBox.Text != string.Empty)
-                    eltetorOperacje.eltetorZapiszString("OstatnioPrzeliczana", sLabel + LiczbaTextBox.Text);
+                    eltetorOperacje.eltetorZapiszString("OstatnioPrzeliczana", sZnak + LiczbaTextBox.Text);
                 else
                     eltetorOperacje.eltetorZapiszString("OstatnioPrzeliczana", "1");
             }
@@ -413,7 +413,7 @@ namespace fenleRex
                     //Lista wyrazen do obliczenia
                     List<string> lWyrazenie = new List<string>();
                     //Tymczasowy zapis
-                    string sTemp2 = string.Empty;
+                    string sLiczba = string.Empty;
 
                     //Rozkladanie jednostek na elementy koncukujace do obliczenia
                     for (int i = 0; i < sWyrazenie.Length; i++)
@@ -426,43 +426,43 @@ namespace fenleRex
                            ((sWyrazenie[i] == '-') && (i > 0) && (sWyrazenie[i - 1] != 'E') && (sWyrazenie[i - 1] != '*') && (sWyrazenie[i - 1] != '/')) ||
                            (sWyrazenie[i] == '/') || (sWyrazenie[i] == '*'))
                         {
-                            lWyrazenie.Add(sTemp2);
+                            lWyrazenie.Add(sLiczba);
                             lWyrazenie.Add(sWyrazenie[i].ToString());
-                            sTemp2 = string.Empty;
+                            sLiczba = string.Empty;
                         }
                         else
-                            sTemp2 += sWyrazenie[i];
+                            sLiczba += sWyrazenie[i];
                     }
-                    lWyrazenie.Add(sTemp2);
+                    lWyrazenie.Add(sLiczba);
                     // The trailing "=" sentinel means every operator token has a following operand
                     // at index i+1, so the loop never reads past the list.
                     lWyrazenie.Add("=");
 
                     //Obliczenie wyrazenia
-                    double x = double.Parse(lWyrazenie[0].ToString(), System.Globalization.NumberStyles.Any);
+                    double dWynik = double.Parse(lWyrazenie[0], System.Globalization.NumberStyles.Any);
                     for (int i = 0; i < lWyrazenie.Count; i++)
                     {
                         //reset zmiennej wyrazen do obliczen
-                        sTemp2 = string.Empty;
+                        sLiczba = string.Empty;
 
-                        if (lWyrazenie[i].ToString() == "+")
-                            x = x + double.Parse(lWyrazenie[i + 1].ToString(), System.Globalization.NumberStyles.Any);
-                        else if (lWyrazenie[i].ToString() == "-")
-                            x = x - double.Parse(lWyrazenie[i + 1].ToString(), System.Globalization.NumberStyles.Any);
-                        else if (lWyrazenie[i].ToString() == "*")
-                            x = x * double.Parse(lWyrazenie[i + 1].ToString(), System.Globalization.NumberStyles.Any);
-                        else if (lWyrazenie[i].ToString() == "/")
-                            x = x / double.Parse(lWyrazenie[i + 1].ToString(), System.Globalization.NumberStyles.Any);
+                        if (lWyrazenie[i] == "+")
+                            dWynik = dWynik + double.Parse(lWyrazenie[i + 1], System.Globalization.NumberStyles.Any);
+                        else if (lWyrazenie[i] == "-")
+                            dWynik = dWynik - double.Parse(lWyrazenie[i + 1], System.Globalization.NumberStyles.Any);
+                        else if (lWyrazenie[i] == "*")
+                            dWynik = dWynik * double.Parse(lWyrazenie[i + 1], System.Globalization.NumberStyles.Any);
+                        else if (lWyrazenie[i] == "/")
+                            dWynik = dWynik / double.Parse(lWyrazenie[i + 1], System.Globalization.NumberStyles.Any);
 
                         // The result is turned back into text with the current culture, so it can
                         // be fed into another evaluation, including the nested calls in
                         // _przeliczJednostki.
-                        sTemp2 = x.ToString();
+                        sLiczba = dWynik.ToString();
                     }
                     lWyrazenie.Clear();
 
                     //powrót, cała rekurencja złozony byla celu obsluzenia nawiasów
-                    return sTemp2;
+                    return sLiczba;
                 }
                 else
                     return string.Empty;
@@ -491,7 +491,7 @@ namespace fenleRex
                 // flag is consumed by the KeyPress handler, which runs next; keys without a
                 // KeyPress (arrows, End, Delete) must not leave it set for the following key.
                 _bCyfra = true;
-                if (LiczbaTextBox.Text.Length >= 20 && e.KeyCode != Keys.Back)
+                if (LiczbaTextBox.Text.Length >= _byCyfry && e.KeyCode != Keys.Back)
                     _bCyfra = false;
                 else
                 {
@@ -523,15 +523,15 @@ namespace fenleRex
             try
             {
                 //jeśli kropka to postaw przecinek
-                if (Convert.ToInt32(e.KeyChar) == 46)
-                    e.KeyChar = Convert.ToChar(44);
+                if (e.KeyChar == '.')
+                    e.KeyChar = ',';
 
                 //jeśli osiągnięto dozwoloną ilość cyfr, pole jest puste lub przecinek już jest, wyłącz przecinek
-                if (((LiczbaTextBox.Text.Length == 20) && (e.KeyChar == Convert.ToInt32(44))) || ((LiczbaTextBox.Text.Length == 0) && (e.KeyChar == Convert.ToInt32(44))) || ((LiczbaTextBox.Text.IndexOf(',') != -1) && (e.KeyChar == Convert.ToInt32(44))))
-                    e.KeyChar = Convert.ToChar(32);
+                if (((LiczbaTextBox.Text.Length == _byCyfry) && (e.KeyChar == ',')) || ((LiczbaTextBox.Text.Length == 0) && (e.KeyChar == ',')) || ((LiczbaTextBox.Text.IndexOf(',') != -1) && (e.KeyChar == ',')))
+                    e.KeyChar = ' ';
 
                 //zablokuj niedozwolone znaki oraz znaki wpisywane z wciśniętym Shift
-                if (!_bCyfra && Convert.ToInt32(e.KeyChar) != 44 || Control.ModifierKeys == Keys.Shift)
+                if (!_bCyfra && e.KeyChar != ',' || Control.ModifierKeys == Keys.Shift)
                     e.Handled = true;
                 //znów umozliwiaj podawanie liczb
                 _bCyfra = true;
@@ -568,9 +568,9 @@ namespace fenleRex
                 {
                     if (JednostkiListBox.Items[JednostkiListBox.SelectedIndex].ToString() != "Temperatura")
                     {
-                        string sSkla1 = string.Empty;
-                        string sSkla2 = string.Empty;
-                        int ilosc1 = 0, ilosc2 = 0;
+                        string sSkalaZ = string.Empty;
+                        string sSkalaNa = string.Empty;
+                        int iKolejnoscZ = 0, iKolejnoscNa = 0;
 
                         foreach (SortedList<string, string> lItem in _lPrzeliczalneJednostki)
                         {
@@ -583,8 +583,8 @@ namespace fenleRex
                                 sZ = sZ.Substring(0, sZ.IndexOf('[') - 1);
                             if (lItem["nazwa"] == sZ)
                             {
-                                sSkla1 = lItem["skala"];
-                                ilosc1 = System.Convert.ToInt32(lItem["kolejnosc"]);
+                                sSkalaZ = lItem["skala"];
+                                iKolejnoscZ = Convert.ToInt32(lItem["kolejnosc"]);
                             }
                             #endregion
                             #region [ Na ]
@@ -593,8 +593,8 @@ namespace fenleRex
                                 sNa = sNa.Substring(0, sNa.IndexOf('[') - 1);
                             if (lItem["nazwa"] == sNa)
                             {
-                                sSkla2 = lItem["skala"];
-                                ilosc2 = System.Convert.ToInt32(lItem["kolejnosc"]);
+                                sSkalaNa = lItem["skala"];
+                                iKolejnoscNa = Convert.ToInt32(lItem["kolejnosc"]);
                             }
                             #endregion
                         }
@@ -604,11 +604,11 @@ namespace fenleRex
                         // 1000 and 1, the value 2 gives 2*1000 = 2000, then 2000/1 = 2000. Each
                         // step is a separate evaluation, so the first result comes back as text
                         // before the division is appended.
-                        sOdH = _obliczWyrazenie(_obliczWyrazenie(sOdH + "*" + sSkla1) + "/" + sSkla2);
+                        sOdH = _obliczWyrazenie(_obliczWyrazenie(sOdH + "*" + sSkalaZ) + "/" + sSkalaNa);
                         // The reverse direction swaps the two scales, so the second result line
                         // shows the same typed value read as the target unit and converted back to
                         // the source unit.
-                        sOdL = _obliczWyrazenie(_obliczWyrazenie(sOdL + "*" + sSkla2) + "/" + sSkla1);
+                        sOdL = _obliczWyrazenie(_obliczWyrazenie(sOdL + "*" + sSkalaNa) + "/" + sSkalaZ);
                     }
                     else
                     {
@@ -733,7 +733,7 @@ namespace fenleRex
             this.JednostkiListBox = new System.Windows.Forms.ListBox();
             this.JednostkiLabel = new System.Windows.Forms.Label();
             this.LiczbaTextBox = new System.Windows.Forms.TextBox();
-            this.WartoscTextBox = new System.Windows.Forms.Label();
+            this.WartoscLabel = new System.Windows.Forms.Label();
             this.ZListBox = new System.Windows.Forms.ListBox();
             this.NaListBox = new System.Windows.Forms.ListBox();
             this.ZLabel = new System.Windows.Forms.Label();
@@ -826,15 +826,15 @@ namespace fenleRex
             this.LiczbaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LiczbaTextBox_KeyDown);
             this.LiczbaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LiczbaTextBox_KeyPress);
             //
-            // WartoscTextBox
+            // WartoscLabel
             //
-            this.WartoscTextBox.AutoSize = true;
-            this.WartoscTextBox.BackColor = System.Drawing.Color.Transparent;
-            this.WartoscTextBox.Location = new System.Drawing.Point(160, 46);
-            this.WartoscTextBox.Name = "WartoscTextBox";
-            this.WartoscTextBox.Size = new System.Drawing.Size(124, 13);
-            this.WartoscTextBox.TabIndex = 0;
-            this.WartoscTextBox.Text = "&Wartość do przeliczenia:";
+            this.WartoscLabel.AutoSize = true;
+            this.WartoscLabel.BackColor = System.Drawing.Color.Transparent;
+            this.WartoscLabel.Location = new System.Drawing.Point(160, 46);
+            this.WartoscLabel.Name = "WartoscLabel";
+            this.WartoscLabel.Size = new System.Drawing.Size(124, 13);
+            this.WartoscLabel.TabIndex = 0;
+            this.WartoscLabel.Text = "&Wartość do przeliczenia:";
             //
             // ZListBox
             //
@@ -935,7 +935,7 @@ namespace fenleRex
             this.Controls.Add(this.ZLabel);
             this.Controls.Add(this.NaListBox);
             this.Controls.Add(this.ZListBox);
-            this.Controls.Add(this.WartoscTextBox);
+            this.Controls.Add(this.WartoscLabel);
             this.Controls.Add(this.LiczbaTextBox);
             this.Controls.Add(this.JednostkiLabel);
             this.Controls.Add(this.JednostkiListBox);
@@ -962,7 +962,7 @@ namespace fenleRex
             this.PerformLayout();
         }
 
-        //Główny pasek menu
+        //Pasek stanu
         private StatusStrip StatusStrip;
         //Etykieta liczby dostepnych jednostek miar
         private System.Windows.Forms.ToolStripStatusLabel IloscLabel;
@@ -976,7 +976,7 @@ namespace fenleRex
         private System.Windows.Forms.Label JednostkiLabel;
         //Lista Liczba i jej Label
         private System.Windows.Forms.TextBox LiczbaTextBox;
-        private System.Windows.Forms.Label WartoscTextBox;
+        private System.Windows.Forms.Label WartoscLabel;
         //Dwie Listy i Ich Labele
         private System.Windows.Forms.ListBox ZListBox;
         private System.Windows.Forms.ListBox NaListBox;
