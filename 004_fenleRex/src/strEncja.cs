@@ -8,7 +8,7 @@ namespace fenleRex
     {
         private string name;
         private string cont;
-        private string preq;
+        private string related;
         private string ftype;
         private string fsize;
         private string bcol;
@@ -66,8 +66,8 @@ namespace fenleRex
 
         public string sPodobne
         {
-            get { return preq; }
-            set { preq = value; }
+            get { return related; }
+            set { related = value; }
         }
 
         public string sCzcionka
