@@ -117,7 +117,7 @@ try
 List<string> lParametry = new List<string>();
 List<SortedList<string, string>> lKolumny = new List<SortedList<string, string>>();
 SortedList<string, string> slWiersz = new SortedList<string, string>();
-List<string> lNazwaPolska = new List<string>();
+List<string> lKategorie = new List<string>();
 List<string> lWartosci = new List<string>();
 
 // odczytanie liczby atomowej
@@ -132,8 +132,8 @@ lParametry.Add("kolejnosc");
 lKolumny = eltetorOperacje.eltetorPobierzWszystko("SELECT ? FROM ? ORDER BY ? ASC", lParametry);
 // lKategoria keeps the column-definition order, so its index i names the value at index i in
 // lWartosc.
-foreach (SortedList<string, string> slKolumna in lKolumny) lNazwaPolska.Add(slKolumna["pelna_nazwa"]);
-_strPierwiastek.lKategoria = lNazwaPolska;
+foreach (SortedList<string, string> slKolumna in lKolumny) lKategorie.Add(slKolumna["pelna_nazwa"]);
+_strPierwiastek.lKategoria = lKategorie;
 
 // pobranie do słownika wszystkich danych z wiersza tabeli danych
 lParametry.Clear();
@@ -243,7 +243,7 @@ PrzegladarkaPanel.Visible = false;
 }
 #endregion
 
-#region Metody EventLog
+#region Metody zdarzeń formularza
 // przy zamykaniu okna
 private void FiszkaForma_FormClosing(object sender, FormClosingEventArgs e)
 {
@@ -275,7 +275,7 @@ hdc = buffer.GetHdc();
 success = PrintWindow(
 PrzegladarkaWebBrowser.Handle,		// window
 hdc,	// hdc
-(uint)0			// 0 for entire window, 1 for client only
+0			// 0 for entire window, 1 for client only
 );
 
 // The HDC must be released before the bitmap is used as an image. Graphics cannot be used while
@@ -326,7 +326,7 @@ SeparatorPanel.BackgroundImage = this.BackgroundImage;	// dopasowanie obrazek do
 }
 #endregion
 
-#region Metoda _WyswielPrzegladarke
+#region Metoda FiszkaForma_Shown
 /// <summary>
 /// The designer creates the browser hidden. It is made visible only after the window is first
 /// shown.
@@ -335,7 +335,7 @@ private void FiszkaForma_Shown(object sender, EventArgs e)
 {
 PrzegladarkaWebBrowser.Visible = true;
 }
-#endregion Metoda _WyswielPrzegladarke
+#endregion Metoda FiszkaForma_Shown
 
 #region Metoda WygladButton_Click
 private void WygladButton_Click(object sender, EventArgs e)
@@ -362,24 +362,24 @@ _OdswiezWyglad();
 private void ZakladkiButton(object sender, EventArgs e)
 {
 // zachowanie pamięci przycisków kontrolnych
-ToolStripButton sClicked, sListed;
+ToolStripButton tsKlikniety, tsPrzycisk;
 try
 {
-sClicked = (ToolStripButton)sender;
+tsKlikniety = (ToolStripButton)sender;
 foreach (ToolStripItem tsElement in KierunkiToolStrip.Items)
 {
 if (tsElement is ToolStripButton)
 {
-sListed = (ToolStripButton)tsElement;
-if (sListed.Checked && sListed.Name != sClicked.Name) sListed.Checked = false;
+tsPrzycisk = (ToolStripButton)tsElement;
+if (tsPrzycisk.Checked && tsPrzycisk.Name != tsKlikniety.Name) tsPrzycisk.Checked = false;
 }
 }
 
 // dopasowanie łańcucha właściwości
-sClicked.Checked = true;
+tsKlikniety.Checked = true;
 // Tag holds "1", "2" or "3", so _byZakladka matches the numbering used by OtwartaZakladka and by
 // the switch statements below.
-_byZakladka = Convert.ToByte(sClicked.Tag);
+_byZakladka = Convert.ToByte(tsKlikniety.Tag);
 }
 catch (Exception ex)
 {

@@ -127,7 +127,6 @@ namespace fenleRex
 		{
 			if (_lOkna.Count < 10) {
 				Button oPierwiastek = (Button)sender;
-				IntPtr iUchwyt = new System.IntPtr(Convert.ToInt16(oPierwiastek.Tag));
 				FiszkaForma frmFiszka = (FiszkaForma)Activator.CreateInstance(typeof(FiszkaForma), new object[] {
 					System.Convert.ToByte(oPierwiastek.Name),
 					this._sKolorPrzedrostka,
@@ -163,7 +162,7 @@ namespace fenleRex
 					// The handler uses neither sender nor arguments, so nulls are passed.
 					SzukajButton_ButtonClick(null, null);
 				}
-			} else if (e.KeyCode == Keys.W & Control.ModifierKeys == Keys.Control) {
+			} else if (e.KeyCode == Keys.W && Control.ModifierKeys == Keys.Control) {
                     WyczyscButton.PerformClick();
 			} else if (e.KeyCode == Keys.F1) {
 					PomocButton.PerformClick();
@@ -193,7 +192,7 @@ namespace fenleRex
 				// The image index is the atomic number minus one. The list holds 118 images, so
 				// numbers outside 1..118 throw here before the tile reaches Controls, and the
 				// exception is shown instead.
-				_btnPrzycisk.Image = PierwiastkiImageList.Images[(iLiczbaAtomowa - 1)];
+				_btnPrzycisk.Image = PierwiastkiImageList.Images[iLiczbaAtomowa - 1];
 				// Search and card opening find tiles by this Name.
 				_btnPrzycisk.Name = iLiczbaAtomowa.ToString();
 				_btnPrzycisk.FlatStyle = FlatStyle.Flat;
@@ -419,13 +418,13 @@ namespace fenleRex
 		/// </summary>
 		private void GlownaForma_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			int iIndeksPierwszegoWiersza = 0;
-			int iIndeksDrugegoWiersza = 0;
-			int iLiczbaSilni = 0;
-			int iIloscPols = 0;
+			int iWiersz = 0;
+			int iPozycja = 0;
+			int iPoziom = 0;
+			int iIloscKolumn = 0;
 			int iX = 0;
 			int iY = 0;
-			string sTag = "";
+			string sTekst = "";
 
 			try {
 				// The paint Graphics belongs to the framework and is not disposed here.
@@ -472,44 +471,44 @@ namespace fenleRex
 									sParametry = sBlok.Split(',');
 									// Field [1] is the column for "g" entries and the row for "o"
 									// entries.
-									iIndeksDrugegoWiersza = Convert.ToInt16(sParametry[1]);
+									iPozycja = Convert.ToInt16(sParametry[1]);
 									if (sParametry[0] == "o") {
-										sTag = sParametry[2];
+										sTekst = sParametry[2];
 										// Period label: a strip _iRozmiarBloku wide to the left of
 										// the grid, level with row r at Y0 + (r-1)(h+1). The fill
 										// below is inset by one pixel so the white outline stays
 										// visible.
-										Rectangle recKolumna = new Rectangle(this._iPoczatekUkladuX - this._iRozmiarBloku, this._iPoczatekUkladuY + (iIndeksDrugegoWiersza * _iWysokoscElementu) - _iWysokoscElementu + iIndeksDrugegoWiersza - 1, _iRozmiarBloku, _iWysokoscElementu + 1);
+										Rectangle recKolumna = new Rectangle(this._iPoczatekUkladuX - this._iRozmiarBloku, this._iPoczatekUkladuY + (iPozycja * _iWysokoscElementu) - _iWysokoscElementu + iPozycja - 1, _iRozmiarBloku, _iWysokoscElementu + 1);
 										oRysownik.DrawRectangle(pWiersze, recKolumna);
 										using (SolidBrush bPodklad = new SolidBrush(this._clKolorBloku)) {
-											oRysownik.FillRectangle(bPodklad, new Rectangle(_iPoczatekUkladuX - _iRozmiarBloku + 1, _iPoczatekUkladuY + (iIndeksDrugegoWiersza * _iWysokoscElementu) - _iWysokoscElementu + iIndeksDrugegoWiersza, _iRozmiarBloku - 1, _iWysokoscElementu));
+											oRysownik.FillRectangle(bPodklad, new Rectangle(_iPoczatekUkladuX - _iRozmiarBloku + 1, _iPoczatekUkladuY + (iPozycja * _iWysokoscElementu) - _iWysokoscElementu + iPozycja, _iRozmiarBloku - 1, _iWysokoscElementu));
 										}
 										using (StringFormat oStrOpcje = new StringFormat()) {
 											oStrOpcje.Alignment = StringAlignment.Center;
 											oStrOpcje.LineAlignment = StringAlignment.Center;
 											using (Font fTekst = new Font("Tahoma", 7)) {
-												oRysownik.DrawString(sTag, fTekst, Brushes.White, recKolumna, oStrOpcje);
+												oRysownik.DrawString(sTekst, fTekst, Brushes.White, recKolumna, oStrOpcje);
 											}
 										}
 									} else if (sParametry[0] == "g") {
-										iIndeksPierwszegoWiersza = Convert.ToInt16(sParametry[2]);
-										iLiczbaSilni = Convert.ToInt16(sParametry[3]);
-										iIloscPols = Convert.ToInt16(sParametry[4]);
-										sTag = sParametry[5];
+										iWiersz = Convert.ToInt16(sParametry[2]);
+										iPoziom = Convert.ToInt16(sParametry[3]);
+										iIloscKolumn = Convert.ToInt16(sParametry[4]);
+										sTekst = sParametry[5];
 										// Group header above column c, whose top tile is in row r:
 										// x = X0 + (c-1)(w+1), y = Y0 + (r-1)(h+1) - blok*stack,
 										// width span*(w+1). With Y0=60, h=25 and blok=15, row 1 at
 										// stack 1 gives y=45 and at stack 2 gives y=30, so the
 										// Roman label sits above the number.
-										Rectangle recRzad = new Rectangle(_iPoczatekUkladuX + (iIndeksDrugegoWiersza * _iSzerokoscElementu) - _iSzerokoscElementu + iIndeksDrugegoWiersza - 1, _iPoczatekUkladuY + (_iWysokoscElementu * (iIndeksPierwszegoWiersza - 1)) - (_iRozmiarBloku * iLiczbaSilni) + iIndeksPierwszegoWiersza - 1, iIloscPols + (_iSzerokoscElementu * iIloscPols), _iRozmiarBloku);
+										Rectangle recRzad = new Rectangle(_iPoczatekUkladuX + (iPozycja * _iSzerokoscElementu) - _iSzerokoscElementu + iPozycja - 1, _iPoczatekUkladuY + (_iWysokoscElementu * (iWiersz - 1)) - (_iRozmiarBloku * iPoziom) + iWiersz - 1, iIloscKolumn + (_iSzerokoscElementu * iIloscKolumn), _iRozmiarBloku);
 										oRysownik.DrawRectangle(pWiersze, recRzad);
 										using (SolidBrush bPodklad = new SolidBrush(this._clKolorBloku))
-											oRysownik.FillRectangle(bPodklad, new Rectangle(_iPoczatekUkladuX + (iIndeksDrugegoWiersza * _iSzerokoscElementu) - _iSzerokoscElementu + iIndeksDrugegoWiersza, _iPoczatekUkladuY + (_iWysokoscElementu * (iIndeksPierwszegoWiersza - 1)) - (_iRozmiarBloku * iLiczbaSilni) + iIndeksPierwszegoWiersza, (iIloscPols - 1) + (_iSzerokoscElementu * iIloscPols), _iRozmiarBloku - 1));
+											oRysownik.FillRectangle(bPodklad, new Rectangle(_iPoczatekUkladuX + (iPozycja * _iSzerokoscElementu) - _iSzerokoscElementu + iPozycja, _iPoczatekUkladuY + (_iWysokoscElementu * (iWiersz - 1)) - (_iRozmiarBloku * iPoziom) + iWiersz, (iIloscKolumn - 1) + (_iSzerokoscElementu * iIloscKolumn), _iRozmiarBloku - 1));
 										using (StringFormat oStrOpcje = new StringFormat()) {
 											oStrOpcje.Alignment = StringAlignment.Center;
 											oStrOpcje.LineAlignment = StringAlignment.Center;
 											using (Font fTekst = new Font("Tahoma", 7)) {
-												oRysownik.DrawString(sTag, fTekst, Brushes.White, recRzad, oStrOpcje);
+												oRysownik.DrawString(sTekst, fTekst, Brushes.White, recRzad, oStrOpcje);
 											}
 										}
 									}
@@ -531,10 +530,10 @@ namespace fenleRex
 		private void _CzyscWyszukiwanie()
 		{
 			try {
-			foreach (strKopieWyszukiwania lKopiaWyszukiwania in _lKopiaWyszukiwania)
+			foreach (strKopieWyszukiwania strKopia in _lKopiaWyszukiwania)
 				foreach (Control oPrzycisk in this.Controls)
-					if (oPrzycisk.Name == lKopiaWyszukiwania.sLiczbaAtomowa)
-						oPrzycisk.BackColor = lKopiaWyszukiwania.clKolor;
+					if (oPrzycisk.Name == strKopia.sLiczbaAtomowa)
+						oPrzycisk.BackColor = strKopia.clKolor;
 
 			this._lKopiaWyszukiwania.Clear();
 } catch (Exception ex) {
@@ -550,7 +549,7 @@ namespace fenleRex
 			try {
 			// The old highlight must be undone first, or the highlight colour would be saved as a
 			// tile's original colour.
-			if ((this._lKopiaWyszukiwania.Count > 0))
+			if (this._lKopiaWyszukiwania.Count > 0)
 				this._CzyscWyszukiwanie();
 
 			oKolumny.Add("nazwa_kolumny");
@@ -665,7 +664,7 @@ namespace fenleRex
 				} else {
 					this.Close();
 				}
-			} else if (e.KeyCode == Keys.W & Control.ModifierKeys == Keys.Control) {
+			} else if (e.KeyCode == Keys.W && Control.ModifierKeys == Keys.Control) {
                         WyczyscButton.PerformClick();
 			} else if (e.KeyCode == Keys.F1) {
 					PomocButton.PerformClick();

@@ -14,19 +14,19 @@ namespace fenleRex
     public struct strEncja
     {
         #region Zmienne lokalne
-        private System.Byte byPierwiastekBaza;
-        private System.Collections.Generic.List<System.String> lKategoriaBaza;
-        private System.Collections.Generic.List<System.String> lWartoscBaza;
-        private System.String sCharakterystykaBaza;
-        private System.String sKolorPrzedrostkaBaza;
-        private System.String sKolorPrzyrostkaBaza;
-        private System.String sKolorBrakuDanychBaza;
-        private System.String sFaworytCzcionka;
-        private System.String sFaworytRozmiar;
-        private System.String sFaworytKolorTla;
-        private System.String sFaworytKolorCzcionki;
-        private System.String sFaworytKolorOdsylacza;
-        private System.String sFaworytKolorPodswietlenia;
+        private byte byPierwiastekBaza;
+        private List<string> lKategoriaBaza;
+        private List<string> lWartoscBaza;
+        private string sCharakterystykaBaza;
+        private string sKolorPrzedrostkaBaza;
+        private string sKolorPrzyrostkaBaza;
+        private string sKolorBrakuDanychBaza;
+        private string sFaworytCzcionka;
+        private string sFaworytRozmiar;
+        private string sFaworytKolorTla;
+        private string sFaworytKolorCzcionki;
+        private string sFaworytKolorOdsylacza;
+        private string sFaworytKolorPodswietlenia;
         #endregion
 
         #region Struktura noty
@@ -34,16 +34,14 @@ namespace fenleRex
         /// Page template with a literal {0} slot for the body. Callers fill it with String.Replace,
         /// not String.Format, because the CSS braces would break Format.
         /// </summary>
-        public System.String sStruktura
+        public string sStruktura
         {
             get
             {
-                System.String s;
-
                 // Only the background, text and link colours get a '#' here. The prefix, suffix
                 // and no-data colours go in as given, so they must carry their own '#' or be CSS
                 // colour names.
-                s =
+                return
                 ("<html><head><style type=\"text/css\">" +
                  ("body { background-color: #" + this.sKolorTla + "; }" +
                   "* { color: #" + this.sKolorCzcionki + "; font-family: " + this.sCzcionka + "; font-size: " + this.sRozmiar + "px; line-height: 14px; }" +
@@ -64,19 +62,17 @@ namespace fenleRex
                  ("{0}") +
                  "</body>" +
                  "</html>");
-
-                return s;
             }
         }
         #endregion
 
-        #region Nazwa biologiczna
+        #region Nazwa polska
         /// <summary>
         /// The first value doubles as the entry's name and as the heading of every page and
         /// printout. An empty lWartosc throws ArgumentOutOfRangeException here and in every builder
         /// below.
         /// </summary>
-        public System.String sNazwaPolska
+        public string sNazwaPolska
         {
             get
             {
@@ -90,26 +86,26 @@ namespace fenleRex
         /// Details page: one table row per category, with the label right-aligned in the left half
         /// and its value in the right half. Values are inserted as raw HTML.
         /// </summary>
-        public System.String sWyswietlSzczegolyHTML
+        public string sWyswietlSzczegolyHTML
         {
             get
             {
-                System.String s = "<table cellpadding=\"0\" cellspacing=\"2\" width=\"100%\">";
+                string sHTML = "<table cellpadding=\"0\" cellspacing=\"2\" width=\"100%\">";
 
                 // The Byte counter only reaches 255, so it wraps before passing 256. Each list
                 // must therefore hold at most 255 items, or this loop never ends. The same limit
                 // applies to the other two loops.
-                for (System.Byte a = 0; a < this.lKategoria.Count; a++)
+                for (byte byIndeks = 0; byIndeks < this.lKategoria.Count; byIndeks++)
                 {
-                    s = (s + ("<tr>" +
-                              "<td width=\"50%\" align=\"right\" style=\"padding-right: 10px;\" valign=\"top\">" + this.lKategoria[a] + ":</td>" +
-                              "<td width=\"50%\" valign=\"top\">" + this.lWartosc[a] + "</td>" +
+                    sHTML = (sHTML + ("<tr>" +
+                              "<td width=\"50%\" align=\"right\" style=\"padding-right: 10px;\" valign=\"top\">" + this.lKategoria[byIndeks] + ":</td>" +
+                              "<td width=\"50%\" valign=\"top\">" + this.lWartosc[byIndeks] + "</td>" +
                               "</tr>"));
                 }
 
-                s = (s + ("</table>"));
+                sHTML += "</table>";
 
-                return this.sStruktura.Replace("{0}", s);
+                return this.sStruktura.Replace("{0}", sHTML);
             }
         }
         #endregion
@@ -120,20 +116,20 @@ namespace fenleRex
         /// removed from the values but not from the labels. With no categories this returns an
         /// empty string.
         /// </summary>
-        public System.String sEksportujSzczegoly
+        public string sEksportujSzczegoly
         {
             get
             {
-                System.String s = System.String.Empty;
+                string sTekst = string.Empty;
 
-                for (System.Byte a = 0; a < this.lKategoria.Count; a++)
+                for (byte byIndeks = 0; byIndeks < this.lKategoria.Count; byIndeks++)
                 {
                     // Each value is looked up by its category's index, so lWartosc must be at
                     // least as long as lKategoria.
-                    s = (s + (this.lKategoria[a]) + ": " + eltetorOperacje.eltetorUsunTagiHTML(this.lWartosc[a]) + "\r\n");
+                    sTekst = (sTekst + (this.lKategoria[byIndeks]) + ": " + eltetorOperacje.eltetorUsunTagiHTML(this.lWartosc[byIndeks]) + "\r\n");
                 }
 
-                return s;
+                return sTekst;
             }
         }
         #endregion
@@ -143,25 +139,25 @@ namespace fenleRex
         /// Print fragment with no html, head or style wrapper, so the screen colours and fonts are
         /// not applied. The values are stripped of tags, but the heading keeps the first value raw.
         /// </summary>
-        public System.String sDrukujSzczegoly
+        public string sDrukujSzczegoly
         {
             get
             {
-                System.String s =
+                string sHTML =
                 ("<h1>" + this.lWartosc[0] + "</h1>" + 
                  ("<table cellpadding=\"0\" cellspacing=\"2\" width=\"100%\">"));
 
-                for (System.Byte a = 0; a < this.lKategoria.Count; a++)
+                for (byte byIndeks = 0; byIndeks < this.lKategoria.Count; byIndeks++)
                 {
-                    s = (s + ("<tr>" +
-                              "<td width=\"50%\" align=\"right\" style=\"padding-right: 10px;\" valign=\"top\">" + this.lKategoria[a] + ":</td>" +
-                              "<td width=\"50%\" valign=\"top\">" + eltetorOperacje.eltetorUsunTagiHTML(this.lWartosc[a]) + "</td>" +
+                    sHTML = (sHTML + ("<tr>" +
+                              "<td width=\"50%\" align=\"right\" style=\"padding-right: 10px;\" valign=\"top\">" + this.lKategoria[byIndeks] + ":</td>" +
+                              "<td width=\"50%\" valign=\"top\">" + eltetorOperacje.eltetorUsunTagiHTML(this.lWartosc[byIndeks]) + "</td>" +
                               "</tr>"));
                 }
 
-                s = (s + ("</table>"));
+                sHTML += "</table>";
 
-                return s;
+                return sHTML;
             }
         }
         #endregion
@@ -171,7 +167,7 @@ namespace fenleRex
         /// Description page; sCharakterystyka is expected to be an HTML fragment, since it is
         /// inserted unescaped.
         /// </summary>
-        public System.String sWyswietlOpisHTML
+        public string sWyswietlOpisHTML
         {
             get
             {
@@ -181,7 +177,7 @@ namespace fenleRex
         #endregion
 
         #region Eksportuj opis
-        public System.String sEksportujOpis
+        public string sEksportujOpis
         {
             get
             {
@@ -191,7 +187,7 @@ namespace fenleRex
         #endregion
 
         #region Drukuj opis
-        public System.String sDrukujOpis
+        public string sDrukujOpis
         {
             get
             {
@@ -203,7 +199,7 @@ namespace fenleRex
         #endregion
 
         #region Publiczne zmienne do zapisu i odczytu
-        public System.Byte byPierwiastek
+        public byte byPierwiastek
         {
             get
             {
@@ -215,7 +211,7 @@ namespace fenleRex
             }
         }
 
-        public System.Collections.Generic.List<System.String> lKategoria
+        public List<string> lKategoria
         {
             get
             {
@@ -231,7 +227,7 @@ namespace fenleRex
         /// The getter is private, so callers set values but read them only through the rendered
         /// pages and exports.
         /// </summary>
-        public System.Collections.Generic.List<System.String> lWartosc
+        public List<string> lWartosc
         {
             private get
             {
@@ -247,7 +243,7 @@ namespace fenleRex
         /// Write-only from outside, like lWartosc; the only way to read it is through the
         /// description pages and the export.
         /// </summary>
-        public System.String sCharakterystyka
+        public string sCharakterystyka
         {
             private get
             {
@@ -259,7 +255,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorPrzedrostka
+        public string sKolorPrzedrostka
         {
             private get
             {
@@ -271,7 +267,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorPrzyrostka
+        public string sKolorPrzyrostka
         {
             private get
             {
@@ -283,7 +279,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorBrakuDanych
+        public string sKolorBrakuDanych
         {
             private get
             {
@@ -295,7 +291,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sCzcionka
+        public string sCzcionka
         {
             get
             {
@@ -307,7 +303,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sRozmiar
+        public string sRozmiar
         {
             get
             {
@@ -319,7 +315,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorTla
+        public string sKolorTla
         {
             get
             {
@@ -331,7 +327,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorCzcionki
+        public string sKolorCzcionki
         {
             get
             {
@@ -343,7 +339,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorOdsylacza
+        public string sKolorOdsylacza
         {
             get
             {
@@ -355,7 +351,7 @@ namespace fenleRex
             }
         }
 
-        public System.String sKolorPodswietlenia
+        public string sKolorPodswietlenia
         {
             get
             {
